@@ -1126,43 +1126,43 @@ internal partial class Module1
 		// 2.
 		if (*(int*)((nint)a + 276) == 0)
 		{
-			adv(*(QLabel**)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 2));
-			adv(*(QLabel**)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 1));
-			adv(*(QLabel**)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv(*(QLabel**)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv(*(QLabel**)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 2));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
 		else if (*(int*)((nint)a + 276) == 1)
 		{
-			adv(*(QLabel**)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 1));
-			adv(*(QLabel**)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv(*(QLabel**)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv(*(QLabel**)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv(*(QLabel**)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 1));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
 		else if (*(int*)((nint)a + 276) == yc((VariantCell*)((nint)a + 252)) - 2)
 		{
-			adv(*(QLabel**)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv(*(QLabel**)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv(*(QLabel**)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv(*(QLabel**)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv(*(QLabel**)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), 0));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), 0));
 		}
 		else if (*(int*)((nint)a + 276) == yc((VariantCell*)((nint)a + 252)) - 1)
 		{
-			adv(*(QLabel**)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv(*(QLabel**)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv(*(QLabel**)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv(*(QLabel**)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), 0));
-			adv(*(QLabel**)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), 1));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), 0));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), 1));
 		}
 		else
 		{
-			adv(*(QLabel**)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv(*(QLabel**)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv(*(QLabel**)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv(*(QLabel**)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv(*(QLabel**)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
 	}
 
@@ -1267,9 +1267,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void BeginSession(mindKeyboard* a)
 	{
-		adw(*(QWidget**)((nint)a + 20 + 228), false);
-		zb(*(QThread**)((nint)a + 264));
-		aiv(*(QThread**)((nint)a + 264), QThread.Priority.InheritPriority);
+		adw((QWidget*)*(int*)((nint)a + 20 + 228), false);
+		zb((QThread*)*(int*)((nint)a + 264));
+		aiv((QThread*)*(int*)((nint)a + 264), QThread.Priority.InheritPriority);
 	}
 
 	/// <summary>

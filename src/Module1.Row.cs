@@ -1,0 +1,34 @@
+internal partial class Module1
+{
+	/// <summary>
+	/// Moves the centre index at 276 by step round the symbols, wrapping at both ends, and shows the
+	/// new row.
+	/// </summary>
+	internal static unsafe void zd(epocManager* a, int step)
+	{
+		int count = yc((VariantCell*)((nint)a + 252));
+		*(int*)((nint)a + 276) = ((*(int*)((nint)a + 276) + step) % count + count) % count;
+		UpdateLabels(a);
+	}
+
+	/// <summary>
+	/// Appends the centre symbol to the text area of the parent window.
+	/// </summary>
+	internal static unsafe void ze(epocManager* a)
+	{
+		QTextEdit* textArea = (QTextEdit*)*(int*)((nint)ParentWindow(a) + 44);
+		QString text;
+		afm(textArea, &text);
+		aet(&text, VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276)));
+		aja(textArea, &text);
+		adn(&text);
+	}
+
+	/// <summary>
+	/// The window that is the thread's parent, read from its QObjectData.
+	/// </summary>
+	internal static unsafe mindKeyboard* ParentWindow(epocManager* a)
+	{
+		return (mindKeyboard*)*(int*)((nint)GetObjectData((ObjectHolder*)((nint)a + 4)) + 8);
+	}
+}

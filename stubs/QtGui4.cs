@@ -1,0 +1,275 @@
+// Stand-in for Qt 4's QtGui library (QtGui4.dll): the types the module names, and the application,
+// window, widget, label and text area members it calls. There is no screen: each time a shown
+// window's label or text area changes, or the window is shown, the window's visible texts are
+// printed as one line on standard output.
+using System;
+using System.Linq;
+using System.Threading;
+
+internal struct QLabel
+{
+}
+
+internal struct QWidget
+{
+}
+
+internal struct QLineEdit
+{
+}
+
+internal struct QComboBox
+{
+}
+
+internal struct QAbstractButton
+{
+}
+
+internal struct QTextEdit
+{
+	internal enum AutoFormattingFlag
+	{
+	}
+}
+
+internal struct QApplication
+{
+}
+
+internal struct QFont
+{
+}
+
+internal struct QSizePolicy
+{
+	internal enum Policy
+	{
+	}
+}
+
+internal struct QAction
+{
+}
+
+internal struct QMainWindow
+{
+}
+
+internal struct QMenuBar
+{
+}
+
+internal struct QStatusBar
+{
+}
+
+internal struct QPixmap
+{
+}
+
+internal struct QIcon
+{
+	internal enum Mode
+	{
+	}
+
+	internal enum State
+	{
+	}
+}
+
+internal struct QCheckBox
+{
+}
+
+internal struct QKeySequence
+{
+}
+
+internal struct QShortcut
+{
+}
+
+internal struct QPushButton
+{
+}
+
+internal struct QToolButton
+{
+}
+
+internal struct QRadioButton
+{
+}
+
+internal struct QTabWidget
+{
+}
+
+internal struct QMenu
+{
+}
+
+internal struct QFrame
+{
+}
+
+internal struct QGroupBox
+{
+}
+
+internal static unsafe class QtGui4
+{
+	/// <summary>
+	/// A widget without a parent is a window, hidden until it is shown.
+	/// </summary>
+	private static void Widget(void* o, void* parent, string kind)
+	{
+		QtCore4.Construct(o, parent, kind).Visible = parent != null;
+	}
+
+	private static IntPtr Window(IntPtr o)
+	{
+		while (QtCore4.Parent(o) != IntPtr.Zero)
+		{
+			o = QtCore4.Parent(o);
+		}
+		return o;
+	}
+
+	private static bool IsVisible(IntPtr o)
+	{
+		for (; o != IntPtr.Zero; o = QtCore4.Parent(o))
+		{
+			if (!QtCore4.Objects[o].Visible)
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+
+	/// <summary>
+	/// Prints the visible texts of o's window, in the order their widgets were made, when o is
+	/// visible.
+	/// </summary>
+	private static void Changed(void* o)
+	{
+		lock (QtCore4.Lock)
+		{
+			IntPtr window = Window((IntPtr)o);
+			if (IsVisible((IntPtr)o))
+			{
+				Console.WriteLine(string.Join(" | ", QtCore4.Objects
+					.Where(e => !e.Value.Deleted && (e.Value.Kind == "QLabel" || e.Value.Kind == "QTextEdit") && e.Value.Text.Length > 0 && Window(e.Key) == window && IsVisible(e.Key))
+					.OrderBy(e => e.Value.Order).Select(e => e.Value.Text)));
+			}
+		}
+	}
+
+	private static void SetText(void* o, QString* text)
+	{
+		QtCore4.State(o).Text = QtCore4.Text(text);
+		Changed(o);
+	}
+
+	internal static QApplication* afy(QApplication* p0, int* p1, sbyte** p2, int p3)
+	{
+		QtCore4.Construct(p0, null, "QApplication");
+		return p0;
+	}
+
+	internal static void afz(QApplication* p0)
+	{
+		QtCore4.Destroy(p0);
+	}
+
+	/// <summary>
+	/// QApplication::exec: waits until QCoreApplication::exit is asked for, and returns its code.
+	/// </summary>
+	internal static int aga()
+	{
+		lock (QtCore4.Lock)
+		{
+			while (QtCore4.ExitCode == null)
+			{
+				Monitor.Wait(QtCore4.Lock);
+			}
+			int code = QtCore4.ExitCode.Value;
+			QtCore4.ExitCode = null;
+			return code;
+		}
+	}
+
+	internal static void afx(QWidget* p0)
+	{
+		adw(p0, true);
+	}
+
+	internal static void adw(QWidget* p0, bool p1)
+	{
+		QtCore4.State(p0).Visible = p1;
+		if (p1 && QtCore4.Parent((IntPtr)p0) == IntPtr.Zero)
+		{
+			Changed(p0);
+		}
+	}
+
+	internal static QMainWindow* agp(QMainWindow* p0, QWidget* p1, TokenCell* p2)
+	{
+		Widget(p0, p1, "QMainWindow");
+		return p0;
+	}
+
+	internal static void agq(QMainWindow* p0)
+	{
+		QtCore4.Destroy(p0);
+	}
+
+	/// <summary>
+	/// QMainWindow::setCentralWidget: the window becomes the widget's parent.
+	/// </summary>
+	internal static void agt(QMainWindow* p0, QWidget* p1)
+	{
+		((int*)((int*)p1)[1])[2] = (int)p0;
+	}
+
+	internal static QWidget* ahb(QWidget* p0, QWidget* p1, TokenCell* p2)
+	{
+		Widget(p0, p1, "QWidget");
+		return p0;
+	}
+
+	internal static QLabel* agu(QLabel* p0, QWidget* p1, TokenCell* p2)
+	{
+		Widget(p0, p1, "QLabel");
+		return p0;
+	}
+
+	internal static void agw(QLabel* p0, SignalCell* p1)
+	{
+		QtCore4.State(p0).Alignment = p1->i;
+	}
+
+	internal static void adv(QLabel* p0, QString* p1)
+	{
+		SetText(p0, p1);
+	}
+
+	internal static QTextEdit* aiy(QTextEdit* p0, QWidget* p1)
+	{
+		Widget(p0, p1, "QTextEdit");
+		return p0;
+	}
+
+	internal static QString* afm(QTextEdit* p0, QString* p1)
+	{
+		return QtCore4.Init(p1, QtCore4.State(p0).Text);
+	}
+
+	internal static void aja(QTextEdit* p0, QString* p1)
+	{
+		SetText(p0, p1);
+	}
+}

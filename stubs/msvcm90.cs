@@ -1,0 +1,35 @@
+// Stand-in for the C++/CLI support library (msvcm90.dll): the module-load exceptions and the
+// registration of the module's unload handler.
+using System;
+
+internal sealed class ModuleLoadException : Exception
+{
+	internal ModuleLoadException(string message, Exception innerException)
+		: base(message, innerException)
+	{
+	}
+
+	/// <summary>
+	/// The exception raised while cleaning up after the one that made the module fail to load.
+	/// </summary>
+	internal Exception NestedException { get; set; }
+}
+
+internal static class msvcm90
+{
+	internal static void ajp(string p0, Exception p1)
+	{
+		throw new ModuleLoadException(p0, p1);
+	}
+
+	internal static void ajr(Exception p0, Exception p1)
+	{
+		throw new ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", p0) { NestedException = p1 };
+	}
+
+	internal static void ajs(EventHandler p0)
+	{
+		AppDomain.CurrentDomain.ProcessExit += p0;
+		AppDomain.CurrentDomain.DomainUnload += p0;
+	}
+}
