@@ -56,14 +56,27 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The thread's body: it connects to the headset and answers its security code. A refused answer
-	/// is shown on the status label. Then it disconnects and ends the window's session.
+	/// The thread's body: it connects to the headset and answers its security code, and only past
+	/// that check reads the headset while active. Then it disconnects and ends the window's session.
 	/// </summary>
 	internal static unsafe void run(epocManager* a)
 	{
 		mindKeyboard* window = ParentWindow(a);
 		EE_EngineConnect(CString("Emotiv Systems-5"));
-		if (!EE_CheckSecurityCode(NextRandom(a, EE_GetSecurityCode())))
+		if (EE_CheckSecurityCode(NextRandom(a, EE_GetSecurityCode())))
+		{
+			void* eEvent = EE_EmoEngineEventCreate();
+			void* eState = EE_EmoStateCreate();
+			*(byte*)((nint)a + 328) = 1;
+			while (IsActive(a))
+			{
+				ReadHeadset(a, eEvent, eState);
+				afw((uint)*(int*)((nint)a + 292));
+			}
+			EE_EmoStateFree(eState);
+			EE_EmoEngineEventFree(eEvent);
+		}
+		else
 		{
 			QString text;
 			adj(&text, CString("The security code was refused."));

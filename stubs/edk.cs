@@ -1,7 +1,10 @@
 // Stand-in for the EEG headset SDK (edk.dll). There is no headset: connecting and disconnecting
 // succeed, each security challenge is new, and the security check refuses every answer, for it is
-// a licence check.
+// a licence check. Events come only from the queue that a test fills through Queue; an empty queue
+// answers EDK_NO_EVENT. Event and state handles are GC handles to their slots.
 using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
 
 internal enum EE_Event_enum
 {
@@ -19,9 +22,43 @@ internal enum EE_CognitivAction_enum
 {
 }
 
+/// <summary>
+/// What the headset detected at one moment.
+/// </summary>
+internal struct EmoState
+{
+	internal bool Blink, LeftWink, RightWink;
+
+	internal EE_ExpressivAlgo_enum UpperFaceAction, LowerFaceAction;
+
+	internal float UpperFaceActionPower, LowerFaceActionPower;
+}
+
 internal static unsafe class edk
 {
+	private sealed class Slot
+	{
+		internal EE_Event_enum Type;
+
+		internal EmoState State;
+	}
+
+	private static readonly Queue<Slot> Events = new Queue<Slot>();
+
 	private static readonly Random Challenges = new Random();
+
+	internal static void Queue(EE_Event_enum type, EmoState state)
+	{
+		lock (Events)
+		{
+			Events.Enqueue(new Slot { Type = type, State = state });
+		}
+	}
+
+	private static Slot Target(void* handle)
+	{
+		return (Slot)GCHandle.FromIntPtr((IntPtr)handle).Target;
+	}
 
 	internal static int EE_EngineConnect(sbyte* p0)
 	{
@@ -44,5 +81,86 @@ internal static unsafe class edk
 	internal static bool EE_CheckSecurityCode(double p0)
 	{
 		return false;
+	}
+
+	internal static void* EE_EmoEngineEventCreate()
+	{
+		return (void*)GCHandle.ToIntPtr(GCHandle.Alloc(new Slot()));
+	}
+
+	internal static void* EE_EmoStateCreate()
+	{
+		return EE_EmoEngineEventCreate();
+	}
+
+	internal static void EE_EmoEngineEventFree(void* p0)
+	{
+		GCHandle.FromIntPtr((IntPtr)p0).Free();
+	}
+
+	internal static void EE_EmoStateFree(void* p0)
+	{
+		EE_EmoEngineEventFree(p0);
+	}
+
+	internal static int EE_EngineGetNextEvent(void* p0)
+	{
+		lock (Events)
+		{
+			if (Events.Count == 0)
+			{
+				return 0x0600;
+			}
+			Slot next = Events.Dequeue();
+			Target(p0).Type = next.Type;
+			Target(p0).State = next.State;
+			return 0;
+		}
+	}
+
+	internal static EE_Event_enum EE_EmoEngineEventGetType(void* p0)
+	{
+		return Target(p0).Type;
+	}
+
+	internal static int EE_EmoEngineEventGetEmoState(void* p0, void* p1)
+	{
+		Target(p1).State = Target(p0).State;
+		return 0;
+	}
+
+	internal static int ES_ExpressivIsBlink(void* p0)
+	{
+		return Target(p0).State.Blink ? 1 : 0;
+	}
+
+	internal static int ES_ExpressivIsLeftWink(void* p0)
+	{
+		return Target(p0).State.LeftWink ? 1 : 0;
+	}
+
+	internal static int ES_ExpressivIsRightWink(void* p0)
+	{
+		return Target(p0).State.RightWink ? 1 : 0;
+	}
+
+	internal static EE_ExpressivAlgo_enum ES_ExpressivGetUpperFaceAction(void* p0)
+	{
+		return Target(p0).State.UpperFaceAction;
+	}
+
+	internal static float ES_ExpressivGetUpperFaceActionPower(void* p0)
+	{
+		return Target(p0).State.UpperFaceActionPower;
+	}
+
+	internal static EE_ExpressivAlgo_enum ES_ExpressivGetLowerFaceAction(void* p0)
+	{
+		return Target(p0).State.LowerFaceAction;
+	}
+
+	internal static float ES_ExpressivGetLowerFaceActionPower(void* p0)
+	{
+		return Target(p0).State.LowerFaceActionPower;
 	}
 }
