@@ -90,7 +90,7 @@ internal partial class Module1
 	/// <summary>
 	/// The window's constructor: a QMainWindow whose ui holds, in the central widget at 20, the
 	/// five centred row labels (24..40), the text area (44), the status label (48) and the settings
-	/// panel (248). Then its epocManager goes to 264, and 0 to 268.
+	/// panel (248). Then its epocManager goes to 264, 0 to 268, and the settings are read.
 	/// </summary>
 	internal static unsafe mindKeyboard* CreateMindKeyboard(mindKeyboard* a)
 	{
@@ -119,6 +119,7 @@ internal partial class Module1
 		agt((QMainWindow*)a, central);
 		*(int*)((nint)a + 264) = (int)CreateEpocManager((epocManager*)@new(348u), a);
 		*(int*)((nint)a + 268) = 0;
+		LoadSettings(a);
 		return a;
 	}
 

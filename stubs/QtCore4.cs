@@ -5,6 +5,7 @@
 // Qt 4's 32-bit layouts in the low heap of the C runtime stand-in.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 
@@ -244,6 +245,8 @@ internal sealed class QtObject
 	internal QThread.Priority Priority;
 
 	internal Thread Thread;
+
+	internal Stream Stream;
 }
 
 internal static unsafe class QtCore4
@@ -516,6 +519,46 @@ internal static unsafe class QtCore4
 			ExitCode = p0;
 			Monitor.PulseAll(Lock);
 		}
+	}
+
+	internal static QFile* aef(QFile* p0, QString* p1)
+	{
+		Construct(p0, null, "QFile").Text = Text(p1);
+		return p0;
+	}
+
+	internal static bool afo(QFile* p0)
+	{
+		return File.Exists(State(p0).Text);
+	}
+
+	/// <summary>
+	/// QFile::open. Qt's ReadOnly, WriteOnly and ReadWrite bits are FileAccess's.
+	/// </summary>
+	internal static bool aeh(QFile* p0, ByteCell* p1)
+	{
+		FileAccess access = (FileAccess)(p1->i & 3);
+		try
+		{
+			State(p0).Stream = new FileStream(State(p0).Text, access == FileAccess.Read ? FileMode.Open : FileMode.OpenOrCreate, access);
+			return true;
+		}
+		catch (IOException)
+		{
+			return false;
+		}
+	}
+
+	internal static void aei(QFile* p0)
+	{
+		State(p0).Stream?.Dispose();
+		State(p0).Stream = null;
+	}
+
+	internal static void aeg(QFile* p0)
+	{
+		aei(p0);
+		Destroy(p0);
 	}
 
 	internal static bool qRegisterResourceData(int p0, byte* p1, byte* p2, byte* p3)

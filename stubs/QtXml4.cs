@@ -1,4 +1,9 @@
-// Stand-in for Qt 4's XML stream classes (QtXml4.dll): the types the module names.
+// Stand-in for Qt 4's XML stream classes (QtXml4.dll): QXmlStreamReader and QXmlStreamAttributes
+// over System.Xml, reading the device a QFile stand-in opened. Names, values and texts are handed
+// back as Qt strings in the low heap.
+using System;
+using System.Collections.Generic;
+using System.Xml;
 
 internal struct QXmlStreamReader
 {
@@ -22,4 +27,175 @@ internal struct QXmlStreamAttributes
 
 internal struct QXmlStreamWriter
 {
+}
+
+internal static unsafe class QtXml4
+{
+	private sealed class Reader
+	{
+		internal XmlReader Xml;
+
+		internal QXmlStreamReader.TokenType Token;
+
+		/// <summary>
+		/// The current element's name, which name() refers to.
+		/// </summary>
+		internal QString* Name;
+	}
+
+	private static readonly Dictionary<IntPtr, Reader> Readers = new Dictionary<IntPtr, Reader>();
+
+	/// <summary>
+	/// Each attribute set's values, by qualified name, as strings that live until its destructor.
+	/// </summary>
+	private static readonly Dictionary<IntPtr, Dictionary<string, IntPtr>> Attributes = new Dictionary<IntPtr, Dictionary<string, IntPtr>>();
+
+	private static QStringRef* Ref(QStringRef* r, QString* s)
+	{
+		r->m_string = (int)s;
+		r->m_position = 0;
+		r->m_size = s == null ? 0 : QtCore4.Text(s).Length;
+		return r;
+	}
+
+	internal static QXmlStreamReader* adx(QXmlStreamReader* p0, QIODevice* p1)
+	{
+		lock (Readers)
+		{
+			Readers[(IntPtr)p0] = new Reader { Xml = XmlReader.Create(QtCore4.State(p1).Stream), Name = QtCore4.Init((QString*)msvcr90.Alloc(4), "") };
+		}
+		return p0;
+	}
+
+	internal static void ady(QXmlStreamReader* p0)
+	{
+		lock (Readers)
+		{
+			Reader reader = Readers[(IntPtr)p0];
+			reader.Xml.Dispose();
+			QtCore4.adn(reader.Name);
+			msvcr90.Free(reader.Name);
+			Readers.Remove((IntPtr)p0);
+		}
+	}
+
+	private static Reader Get(QXmlStreamReader* r)
+	{
+		lock (Readers)
+		{
+			return Readers[(IntPtr)r];
+		}
+	}
+
+	internal static bool adp(QXmlStreamReader* p0)
+	{
+		return Get(p0).Token == QXmlStreamReader.TokenType.EndDocument || Get(p0).Token == QXmlStreamReader.TokenType.Invalid;
+	}
+
+	internal static bool aea(QXmlStreamReader* p0)
+	{
+		return Get(p0).Token == QXmlStreamReader.TokenType.Invalid;
+	}
+
+	internal static QXmlStreamReader.TokenType aeb(QXmlStreamReader* p0)
+	{
+		Reader reader = Get(p0);
+		try
+		{
+			if (!reader.Xml.Read())
+			{
+				reader.Token = QXmlStreamReader.TokenType.EndDocument;
+			}
+			else
+			{
+				switch (reader.Xml.NodeType)
+				{
+				case XmlNodeType.Element:
+					reader.Token = QXmlStreamReader.TokenType.StartElement;
+					break;
+				case XmlNodeType.EndElement:
+					reader.Token = QXmlStreamReader.TokenType.EndElement;
+					break;
+				case XmlNodeType.Comment:
+					reader.Token = QXmlStreamReader.TokenType.Comment;
+					break;
+				default:
+					reader.Token = QXmlStreamReader.TokenType.Characters;
+					break;
+				}
+			}
+		}
+		catch (XmlException)
+		{
+			reader.Token = QXmlStreamReader.TokenType.Invalid;
+		}
+		QtCore4.adn(reader.Name);
+		QtCore4.Init(reader.Name, reader.Token == QXmlStreamReader.TokenType.StartElement || reader.Token == QXmlStreamReader.TokenType.EndElement ? reader.Xml.Name : "");
+		return reader.Token;
+	}
+
+	internal static QStringRef* aee(QXmlStreamReader* p0, QStringRef* p1)
+	{
+		return Ref(p1, Get(p0).Name);
+	}
+
+	/// <summary>
+	/// readElementText: the text up to the current element's end, where the reader then stands.
+	/// </summary>
+	internal static QString* aed(QXmlStreamReader* p0, QString* p1)
+	{
+		Reader reader = Get(p0);
+		string text = "";
+		if (reader.Token == QXmlStreamReader.TokenType.StartElement && !reader.Xml.IsEmptyElement)
+		{
+			while (reader.Xml.Read() && reader.Xml.NodeType != XmlNodeType.EndElement)
+			{
+				text += reader.Xml.NodeType == XmlNodeType.Comment ? "" : reader.Xml.Value;
+			}
+		}
+		reader.Token = QXmlStreamReader.TokenType.EndElement;
+		return QtCore4.Init(p1, text);
+	}
+
+	internal static QXmlStreamAttributes* aec(QXmlStreamReader* p0, QXmlStreamAttributes* p1)
+	{
+		Reader reader = Get(p0);
+		Dictionary<string, IntPtr> values = new Dictionary<string, IntPtr>();
+		if (reader.Token == QXmlStreamReader.TokenType.StartElement && reader.Xml.MoveToFirstAttribute())
+		{
+			do
+			{
+				values[reader.Xml.Name] = (IntPtr)QtCore4.Init((QString*)msvcr90.Alloc(4), reader.Xml.Value);
+			}
+			while (reader.Xml.MoveToNextAttribute());
+			reader.Xml.MoveToElement();
+		}
+		lock (Attributes)
+		{
+			Attributes[(IntPtr)p1] = values;
+		}
+		return p1;
+	}
+
+	internal static QStringRef* aez(QXmlStreamAttributes* p0, QStringRef* p1, QString* p2)
+	{
+		lock (Attributes)
+		{
+			Attributes[(IntPtr)p0].TryGetValue(QtCore4.Text(p2), out IntPtr value);
+			return Ref(p1, (QString*)value);
+		}
+	}
+
+	internal static void adq(QXmlStreamAttributes* p0)
+	{
+		lock (Attributes)
+		{
+			foreach (IntPtr value in Attributes[(IntPtr)p0].Values)
+			{
+				QtCore4.adn((QString*)value);
+				msvcr90.Free((void*)value);
+			}
+			Attributes.Remove((IntPtr)p0);
+		}
+	}
 }
