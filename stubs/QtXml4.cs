@@ -89,7 +89,7 @@ internal static unsafe class QtXml4
 
 	internal static bool adp(QXmlStreamReader* p0)
 	{
-		return Get(p0).Token == QXmlStreamReader.TokenType.EndDocument || Get(p0).Token == QXmlStreamReader.TokenType.Invalid;
+		return Get(p0).Token == QXmlStreamReader.TokenType.EndDocument || aea(p0);
 	}
 
 	internal static bool aea(QXmlStreamReader* p0)
