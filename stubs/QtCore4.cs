@@ -416,13 +416,16 @@ internal static unsafe class QtCore4
 		return Init(p0, text);
 	}
 
+	/// <summary>
+	/// QString::toInt: leading and trailing whitespace is ignored; a text that is no number gives 0.
+	/// </summary>
 	internal static int aev(QString* p0, bool* p1, int p2)
 	{
 		int value = 0;
 		bool ok = true;
 		try
 		{
-			value = Convert.ToInt32(Text(p0), p2);
+			value = Convert.ToInt32(Text(p0).Trim(), p2);
 		}
 		catch (Exception)
 		{
@@ -543,7 +546,7 @@ internal static unsafe class QtCore4
 			State(p0).Stream = new FileStream(State(p0).Text, access == FileAccess.Read ? FileMode.Open : FileMode.OpenOrCreate, access);
 			return true;
 		}
-		catch (IOException)
+		catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
 		{
 			return false;
 		}

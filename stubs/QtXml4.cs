@@ -140,20 +140,29 @@ internal static unsafe class QtXml4
 	}
 
 	/// <summary>
-	/// readElementText: the text up to the current element's end, where the reader then stands.
+	/// readElementText: the text up to the current element's end, where the reader then stands. On
+	/// an error the text read so far is handed back, and the reader has the error.
 	/// </summary>
 	internal static QString* aed(QXmlStreamReader* p0, QString* p1)
 	{
 		Reader reader = Get(p0);
 		string text = "";
+		QXmlStreamReader.TokenType token = QXmlStreamReader.TokenType.EndElement;
 		if (reader.Token == QXmlStreamReader.TokenType.StartElement && !reader.Xml.IsEmptyElement)
 		{
-			while (reader.Xml.Read() && reader.Xml.NodeType != XmlNodeType.EndElement)
+			try
 			{
-				text += reader.Xml.NodeType == XmlNodeType.Comment ? "" : reader.Xml.Value;
+				while (reader.Xml.Read() && reader.Xml.NodeType != XmlNodeType.EndElement)
+				{
+					text += reader.Xml.NodeType == XmlNodeType.Comment ? "" : reader.Xml.Value;
+				}
+			}
+			catch (XmlException)
+			{
+				token = QXmlStreamReader.TokenType.Invalid;
 			}
 		}
-		reader.Token = QXmlStreamReader.TokenType.EndElement;
+		reader.Token = token;
 		return QtCore4.Init(p1, text);
 	}
 

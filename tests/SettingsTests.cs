@@ -20,6 +20,15 @@ public unsafe class SettingsTests
 	}
 
 	[Fact]
+	public void AValueOnItsOwnLineAndABrokenEndTagAreRead()
+	{
+		mindKeyboard* w = Ui.NewWindow("<settings>\n\t<setting name=\"frequency\">\n\t\t250\n\t</setting>\n\t<setting name=\"threshold\">7</settin>\n</settings>");
+		Assert.Equal(250, *(int*)((nint)Ui.Manager(w) + 292));
+		Assert.Equal(0.7f, *(float*)((nint)Ui.Manager(w) + 344));
+		Ui.Delete(w);
+	}
+
+	[Fact]
 	public void AMissingFileKeepsTheDefaults()
 	{
 		mindKeyboard* w = Ui.NewWindow();
