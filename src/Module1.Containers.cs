@@ -25,7 +25,7 @@ internal partial class Module1
 	/// <summary>
 	/// The vector's size, at offset 8 of its header.
 	/// </summary>
-	internal static unsafe int yc(VariantCell* a)
+	internal static unsafe int yc(QVector<QString>* a)
 	{
 		return *(int*)(*(int*)a + 8);
 	}
@@ -34,7 +34,7 @@ internal partial class Module1
 	/// A new vector block with room for alloc elements and the given size, whose elements are not
 	/// built yet: one reference, sharable.
 	/// </summary>
-	internal static unsafe int NewVectorData(VariantCell* a, int alloc, int size)
+	internal static unsafe int NewVectorData(QVector<QString>* a, int alloc, int size)
 	{
 		int x = (int)AllocateVector(a, alloc);
 		adc((QBasicAtomicInt*)x, 1);
@@ -48,7 +48,7 @@ internal partial class Module1
 	/// Detaches the vector: its strings are copied into an own block of the same capacity, and the
 	/// shared block loses this reference, freed by yl when it was the last.
 	/// </summary>
-	internal static unsafe void yk(VariantCell* a)
+	internal static unsafe void yk(QVector<QString>* a)
 	{
 		int old = *(int*)a;
 		int x = NewVectorData(a, *(int*)(old + 4), yc(a));
@@ -67,20 +67,20 @@ internal partial class Module1
 	/// Frees the vector block x: its strings are destroyed from the last to the first, then the
 	/// block goes to FreeVector.
 	/// </summary>
-	internal static unsafe void yl(VariantCell* a, int x)
+	internal static unsafe void yl(QVector<QString>* a, int x)
 	{
 		for (int i = *(int*)(x + 8); i-- > 0;)
 		{
 			DestroyString((QString*)(x + 16 + i * 4), 0u);
 		}
-		FreeVector((VectorHeader*)x, yo(a));
+		FreeVector((QVectorTypedData<QString>*)x, yo(a));
 	}
 
 	/// <summary>
 	/// The alignment of the vector's typed data: the larger of a pointer's and the header's own,
 	/// both 4 in this 32-bit layout.
 	/// </summary>
-	internal static unsafe int yo(VariantCell* a)
+	internal static unsafe int yo(QVector<QString>* a)
 	{
 		int pointerAlignment = 4;
 		int dataAlignment = 4;
@@ -90,7 +90,7 @@ internal partial class Module1
 	/// <summary>
 	/// An empty list refers to the shared null data and holds a reference to it.
 	/// </summary>
-	internal static unsafe void aad(ListNodeData* a)
+	internal static unsafe void aad(QList<QString>* a)
 	{
 		*(int*)a = (int)QListData.shared_null;
 		ade((QBasicAtomicInt*)QListData.shared_null);
@@ -101,15 +101,15 @@ internal partial class Module1
 	/// and copies its nodes there; otherwise QListData's append gives the slot. Each node's string
 	/// is built in its slot with the placement new.
 	/// </summary>
-	internal static unsafe void aae(ListNodeData* a, QString* t)
+	internal static unsafe void aae(QList<QString>* a, QString* t)
 	{
 		void* n;
 		if (adb((QBasicAtomicInt*)*(int*)a, 1))
 		{
 			int i = int.MaxValue;
 			QListData.Data* x = ain((QListData*)a, &i, 1);
-			ListNodeData.Node* from = (ListNodeData.Node*)((nint)x + 20 + *(int*)((nint)x + 8) * 4);
-			ListNodeData.Node* to = (ListNodeData.Node*)(*(int*)a + 20 + *(int*)(*(int*)a + 8) * 4);
+			QList<QString>.Node* from = (QList<QString>.Node*)((nint)x + 20 + *(int*)((nint)x + 8) * 4);
+			QList<QString>.Node* to = (QList<QString>.Node*)(*(int*)a + 20 + *(int*)(*(int*)a + 8) * 4);
 			for (int j = 0; j < *(int*)((nint)x + 12) - *(int*)((nint)x + 8); j++)
 			{
 				adj((QString*)@new(4u, to + (j < i ? j : j + 1)), (QString*)(from + j));

@@ -22,7 +22,7 @@ internal partial class Module1
 			*(delegate*<epocManager*, void>*)EpocManagerVtable = &run;
 		}
 		*(int*)a = EpocManagerVtable;
-		VariantCell* symbols = (VariantCell*)((nint)a + 252);
+		QVector<QString>* symbols = (QVector<QString>*)((nint)a + 252);
 		*(int*)symbols = NewVectorData(symbols, 26, 26);
 		sbyte* letter = stackalloc sbyte[2];
 		letter[1] = 0;
@@ -51,7 +51,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyEpocManager(epocManager* a)
 	{
-		ReleaseVector((VariantCell*)((nint)a + 252));
+		ReleaseVector((QVector<QString>*)((nint)a + 252));
 		aft((QThread*)a);
 	}
 
@@ -94,7 +94,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe mindKeyboard* CreateMindKeyboard(mindKeyboard* a)
 	{
-		TokenCell flags;
+		QFlags<Qt.WindowType> flags;
 		agp((QMainWindow*)a, null, InitFlags(&flags, (void**)null));
 		QWidget* central = (QWidget*)@new(20u);
 		ahb(central, (QWidget*)a, InitFlags(&flags, (void**)null));
@@ -103,7 +103,7 @@ internal partial class Module1
 		{
 			QLabel* label = (QLabel*)@new(20u);
 			agu(label, central, InitFlags(&flags, (void**)null));
-			SignalCell alignment;
+			QFlags<Qt.AlignmentFlag> alignment;
 			agw(label, InitFlags(&alignment, Qt.AlignmentFlag.AlignCenter));
 			SetupWidget(a, 24 + i * 4, label, "rowLabel" + (i + 1));
 		}

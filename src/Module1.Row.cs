@@ -6,7 +6,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void zd(epocManager* a, int step)
 	{
-		int count = yc((VariantCell*)((nint)a + 252));
+		int count = yc((QVector<QString>*)((nint)a + 252));
 		*(int*)((nint)a + 276) = ((*(int*)((nint)a + 276) + step) % count + count) % count;
 		UpdateLabels(a);
 	}
@@ -19,7 +19,7 @@ internal partial class Module1
 		QTextEdit* textArea = (QTextEdit*)*(int*)((nint)ParentWindow(a) + 44);
 		QString text;
 		afm(textArea, &text);
-		aet(&text, VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276)));
+		aet(&text, VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276)));
 		aja(textArea, &text);
 		adn(&text);
 	}
@@ -29,6 +29,6 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe mindKeyboard* ParentWindow(epocManager* a)
 	{
-		return (mindKeyboard*)*(int*)((nint)GetObjectData((ObjectHolder*)((nint)a + 4)) + 8);
+		return (mindKeyboard*)*(int*)((nint)GetObjectData((QScopedPointer<QObjectData>*)((nint)a + 4)) + 8);
 	}
 }

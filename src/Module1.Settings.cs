@@ -15,7 +15,7 @@ internal partial class Module1
 		adj(&fileName, CString("settings.xml"));
 		QFile file;
 		aef(&file, &fileName);
-		ByteCell mode;
+		QFlags<QIODevice.OpenModeFlag> mode;
 		if (afo(&file) && aeh(&file, InitFlags(&mode, QIODevice.OpenModeFlag.ReadOnly)))
 		{
 			QStringList keys;

@@ -139,7 +139,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool aeh(QFile* p0, ByteCell* p1);
+	public static extern unsafe bool aeh(QFile* p0, QFlags<QIODevice.OpenModeFlag>* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void aei(QFile* p0);
@@ -460,7 +460,7 @@ internal partial class Module1
 	public static extern unsafe void ago(QAction* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QMainWindow* agp(QMainWindow* p0, QWidget* p1, TokenCell* p2);
+	public static extern unsafe QMainWindow* agp(QMainWindow* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void agq(QMainWindow* p0);
@@ -475,13 +475,13 @@ internal partial class Module1
 	public static extern unsafe void agt(QMainWindow* p0, QWidget* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QLabel* agu(QLabel* p0, QWidget* p1, TokenCell* p2);
+	public static extern unsafe QLabel* agu(QLabel* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void agv(QLabel* p0, Qt.TextFormat p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void agw(QLabel* p0, SignalCell* p1);
+	public static extern unsafe void agw(QLabel* p0, QFlags<Qt.AlignmentFlag>* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void agx(QLabel* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
@@ -496,7 +496,7 @@ internal partial class Module1
 	public static extern unsafe void aha(QLabel* p0, QPixmap* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QWidget* ahb(QWidget* p0, QWidget* p1, TokenCell* p2);
+	public static extern unsafe QWidget* ahb(QWidget* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void ahc(QWidget* p0, QFont* p1);
@@ -535,7 +535,7 @@ internal partial class Module1
 	public static extern unsafe QShortcut* ahn(QShortcut* p0, QKeySequence* p1, QWidget* p2, sbyte* p3, sbyte* p4, Qt.ShortcutContext p5);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QPixmap* aho(QPixmap* p0, QString* p1, sbyte* p2, ReferenceCell* p3);
+	public static extern unsafe QPixmap* aho(QPixmap* p0, QString* p1, sbyte* p2, QFlags<Qt.ImageConversionFlag>* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void ahp(QPixmap* p0);
@@ -559,7 +559,7 @@ internal partial class Module1
 	public static extern unsafe QString* ahv(QString* p0, sbyte* p1, sbyte* p2, sbyte* p3, QCoreApplication.Encoding p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* ahw(QString* p0, QWidget* p1, QString* p2, QString* p3, QString* p4, QString* p5, DataFrame* p6);
+	public static extern unsafe QString* ahw(QString* p0, QWidget* p1, QString* p2, QString* p3, QString* p4, QString* p5, QFlags<QFileDialog.Option>* p6);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe QIcon* ahx(QIcon* p0);
@@ -646,7 +646,7 @@ internal partial class Module1
 	public static extern unsafe QTextEdit* aiy(QTextEdit* p0, QWidget* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void aiz(QTextEdit* p0, UnitCell* p1);
+	public static extern unsafe void aiz(QTextEdit* p0, QFlags<QTextEdit.AutoFormattingFlag>* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void aja(QTextEdit* p0, QString* p1);
@@ -757,13 +757,13 @@ internal partial class Module1
 	internal static int ExitSignaled;
 
 	[FixedAddressValueType]
-	internal static g.Progress.State DefaultDomainState;
+	internal static CrtImplementationDetails.Progress.State DefaultDomainState;
 
 	[FixedAddressValueType]
 	internal static bool ExitRequested;
 
 	[FixedAddressValueType]
-	internal static g.Progress.State UnloadState;
+	internal static CrtImplementationDetails.Progress.State UnloadState;
 
 	/// <summary>
 	/// Non-zero enables the DomainUnload exit path.
@@ -772,10 +772,10 @@ internal partial class Module1
 	internal static int AppDomainExitEnabled;
 
 	[FixedAddressValueType]
-	internal static g.Progress.State RegistrationState;
+	internal static CrtImplementationDetails.Progress.State RegistrationState;
 
 	[FixedAddressValueType]
-	internal static g.Progress.State ShutdownState;
+	internal static CrtImplementationDetails.Progress.State ShutdownState;
 
 	/// <summary>
 	/// Stored encoded. The begin and end pointers are equal while the list is empty.
@@ -926,7 +926,7 @@ internal partial class Module1
 	/// Flag wrappers hold a single 32-bit word. Copying that first int copies the whole value.
 	/// </summary>
 	[SpecialName]
-	internal static unsafe TokenCell* InitFlags(TokenCell* a, TokenCell* f)
+	internal static unsafe QFlags<Qt.WindowType>* InitFlags(QFlags<Qt.WindowType>* a, QFlags<Qt.WindowType>* f)
 	{
 		*(int*)a = *(int*)f;
 		return a;
@@ -935,28 +935,28 @@ internal partial class Module1
 	/// <summary>
 	/// The void** overload ignores b and sets the flags to zero.
 	/// </summary>
-	internal static unsafe TokenCell* InitFlags(TokenCell* a, void** b)
+	internal static unsafe QFlags<Qt.WindowType>* InitFlags(QFlags<Qt.WindowType>* a, void** b)
 	{
 		*(int*)a = 0;
 		return a;
 	}
 
 	[SpecialName]
-	internal static unsafe SignalCell* InitFlags(SignalCell* a, SignalCell* f)
+	internal static unsafe QFlags<Qt.AlignmentFlag>* InitFlags(QFlags<Qt.AlignmentFlag>* a, QFlags<Qt.AlignmentFlag>* f)
 	{
 		*(int*)a = *(int*)f;
 		return a;
 	}
 
 	[SpecialName]
-	internal static unsafe ReferenceCell* InitFlags(ReferenceCell* a, ReferenceCell* f)
+	internal static unsafe QFlags<Qt.ImageConversionFlag>* InitFlags(QFlags<Qt.ImageConversionFlag>* a, QFlags<Qt.ImageConversionFlag>* f)
 	{
 		*(int*)a = *(int*)f;
 		return a;
 	}
 
 	[SpecialName]
-	internal static unsafe ByteCell* InitFlags(ByteCell* a, ByteCell* f)
+	internal static unsafe QFlags<QIODevice.OpenModeFlag>* InitFlags(QFlags<QIODevice.OpenModeFlag>* a, QFlags<QIODevice.OpenModeFlag>* f)
 	{
 		*(int*)a = *(int*)f;
 		return a;
@@ -965,14 +965,14 @@ internal partial class Module1
 	/// <summary>
 	/// Stores the open-mode enum value directly as the flag word.
 	/// </summary>
-	internal static unsafe ByteCell* InitFlags(ByteCell* a, QIODevice.OpenModeFlag f)
+	internal static unsafe QFlags<QIODevice.OpenModeFlag>* InitFlags(QFlags<QIODevice.OpenModeFlag>* a, QIODevice.OpenModeFlag f)
 	{
 		*(int*)a = (int)f;
 		return a;
 	}
 
 	[SpecialName]
-	internal static unsafe UnitCell* InitFlags(UnitCell* a, UnitCell* f)
+	internal static unsafe QFlags<QTextEdit.AutoFormattingFlag>* InitFlags(QFlags<QTextEdit.AutoFormattingFlag>* a, QFlags<QTextEdit.AutoFormattingFlag>* f)
 	{
 		*(int*)a = *(int*)f;
 		return a;
@@ -982,7 +982,7 @@ internal partial class Module1
 	/// Releases the vector whose header pointer is stored in the first int of a. A null header is
 	/// skipped. yl runs only when adf on the header's counter returns false.
 	/// </summary>
-	internal static unsafe void ReleaseVector(VariantCell* a)
+	internal static unsafe void ReleaseVector(QVector<QString>* a)
 	{
 		if (*(int*)a != 0 && !adf((QBasicAtomicInt*)*(int*)a))
 		{
@@ -990,7 +990,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe ByteCell* InitFlags(ByteCell* a, void** b)
+	internal static unsafe QFlags<QIODevice.OpenModeFlag>* InitFlags(QFlags<QIODevice.OpenModeFlag>* a, void** b)
 	{
 		*(int*)a = 0;
 		return a;
@@ -1019,7 +1019,7 @@ internal partial class Module1
 	/// Same release pattern for list data. A null pointer is skipped, and the nodes and storage are
 	/// freed only when adf returns false.
 	/// </summary>
-	internal static unsafe void ReleaseList(ListNodeData* a)
+	internal static unsafe void ReleaseList(QList<QString>* a)
 	{
 		if (*(int*)a != 0 && !adf((QBasicAtomicInt*)*(int*)a))
 		{
@@ -1031,7 +1031,7 @@ internal partial class Module1
 	/// Returns the address of element i as header + 16 + i * 4. There is no bounds check, so i must
 	/// lie inside the vector.
 	/// </summary>
-	internal static unsafe QString* VectorAt(VariantCell* a, int i)
+	internal static unsafe QString* VectorAt(QVector<QString>* a, int i)
 	{
 		qt_noop();
 		return (QString*)(*(int*)a + 16 + i * 4);
@@ -1054,7 +1054,7 @@ internal partial class Module1
 	/// <summary>
 	/// Always returns 20, whatever a points to, because the two pointer terms cancel.
 	/// </summary>
-	internal static unsafe int VectorHeaderSize(VariantCell* a)
+	internal static unsafe int VectorHeaderSize(QVector<QString>* a)
 	{
 		return (int)((nint)a + 20 - (nint)a);
 	}
@@ -1062,7 +1062,7 @@ internal partial class Module1
 	/// <summary>
 	/// Forwards the block and its alignment unchanged to adt.
 	/// </summary>
-	internal static unsafe void FreeVector(VectorHeader* x, int alignment)
+	internal static unsafe void FreeVector(QVectorTypedData<QString>* x, int alignment)
 	{
 		adt((QVectorData*)x, alignment);
 	}
@@ -1073,9 +1073,9 @@ internal partial class Module1
 	/// d+32 and d+36. The block itself goes to qFree only when ada on its counter with 0 returns
 	/// true.
 	/// </summary>
-	internal static unsafe void FreeListData(ListNodeData* a, QListData.Data* d)
+	internal static unsafe void FreeListData(QList<QString>* a, QListData.Data* d)
 	{
-		DestroyNodes(a, (ListNodeData.Node*)((nint)d + 20 + *(int*)((nint)d + 8) * 4), (ListNodeData.Node*)((nint)d + 20 + *(int*)((nint)d + 12) * 4));
+		DestroyNodes(a, (QList<QString>.Node*)((nint)d + 20 + *(int*)((nint)d + 8) * 4), (QList<QString>.Node*)((nint)d + 20 + *(int*)((nint)d + 12) * 4));
 		if (ada((QBasicAtomicInt*)d, 0))
 		{
 			qFree(d);
@@ -1086,11 +1086,11 @@ internal partial class Module1
 	/// Walks backwards from to down to from, one 4-byte slot at a time, so the strings are
 	/// destroyed in reverse order. When from equals to, nothing is destroyed.
 	/// </summary>
-	internal static unsafe void DestroyNodes(ListNodeData* a, ListNodeData.Node* from, ListNodeData.Node* to)
+	internal static unsafe void DestroyNodes(QList<QString>* a, QList<QString>.Node* from, QList<QString>.Node* to)
 	{
 		while (from != to)
 		{
-			to = (ListNodeData.Node*)((nint)to - 4);
+			to = (QList<QString>.Node*)((nint)to - 4);
 			// Flag 0 runs adn on the string without deleting the slot, because the slot memory
 			// belongs to the list block.
 			DestroyString((QString*)(nint)to, 0u);
@@ -1102,7 +1102,7 @@ internal partial class Module1
 	/// holds the first slot. For example, alloc 10 asks for 20 + 36 = 56 bytes, and alloc 1 asks
 	/// for 20. A null result goes to qBadAlloc, so callers see either a block or that failure path.
 	/// </summary>
-	internal static unsafe QVectorData* AllocateVector(VariantCell* a, int alloc)
+	internal static unsafe QVectorData* AllocateVector(QVector<QString>* a, int alloc)
 	{
 		QVectorData* ptr = adr(VectorHeaderSize(a) + (alloc - 1) * 4, yo(a));
 		if (ptr == null)
@@ -1126,43 +1126,43 @@ internal partial class Module1
 		// 2.
 		if (*(int*)((nint)a + 276) == 0)
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 2));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), yc((QVector<QString>*)((nint)a + 252)) - 2));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), yc((QVector<QString>*)((nint)a + 252)) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
 		else if (*(int*)((nint)a + 276) == 1)
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), yc((VariantCell*)((nint)a + 252)) - 1));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), yc((QVector<QString>*)((nint)a + 252)) - 1));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
-		else if (*(int*)((nint)a + 276) == yc((VariantCell*)((nint)a + 252)) - 2)
+		else if (*(int*)((nint)a + 276) == yc((QVector<QString>*)((nint)a + 252)) - 2)
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), 0));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), 0));
 		}
-		else if (*(int*)((nint)a + 276) == yc((VariantCell*)((nint)a + 252)) - 1)
+		else if (*(int*)((nint)a + 276) == yc((QVector<QString>*)((nint)a + 252)) - 1)
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), 0));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), 1));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), 0));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), 1));
 		}
 		else
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((VariantCell*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
 	}
 
@@ -1201,7 +1201,7 @@ internal partial class Module1
 	/// Goes through VectorData, so the vector is detached before the element address is taken. A
 	/// write through the returned pointer then cannot reach a copy that shares the same header.
 	/// </summary>
-	internal static unsafe QString* VectorElementAt(VariantCell* a, int i)
+	internal static unsafe QString* VectorElementAt(QVector<QString>* a, int i)
 	{
 		qt_noop();
 		return (QString*)((nint)VectorData(a) + i * 4);
@@ -1211,7 +1211,7 @@ internal partial class Module1
 	/// The detach must come first. After it, the header pointer in a may have changed, so it is
 	/// re-read only afterwards.
 	/// </summary>
-	internal static unsafe QString* VectorData(VariantCell* a)
+	internal static unsafe QString* VectorData(QVector<QString>* a)
 	{
 		DetachVector(a);
 		return (QString*)(*(int*)a + 16);
@@ -1220,7 +1220,7 @@ internal partial class Module1
 	/// <summary>
 	/// yk runs only when adb returns true for the header's counter with argument 1.
 	/// </summary>
-	internal static unsafe void DetachVector(VariantCell* a)
+	internal static unsafe void DetachVector(QVector<QString>* a)
 	{
 		if (adb((QBasicAtomicInt*)*(int*)a, 1))
 		{
@@ -1229,7 +1229,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe DataFrame* InitFlags(DataFrame* a, DataFrame* f)
+	internal static unsafe QFlags<QFileDialog.Option>* InitFlags(QFlags<QFileDialog.Option>* a, QFlags<QFileDialog.Option>* f)
 	{
 		*(int*)a = *(int*)f;
 		return a;
@@ -1241,13 +1241,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe QStringList* InitStringList(QStringList* a)
 	{
-		aad((ListNodeData*)a);
+		aad((QList<QString>*)a);
 		return a;
 	}
 
 	internal static unsafe QStringList* AppendString(QStringList* a, QString* str)
 	{
-		aae((ListNodeData*)a, str);
+		aae((QList<QString>*)a, str);
 		return a;
 	}
 
@@ -1257,7 +1257,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseStringList(QStringList* a)
 	{
-		ReleaseList((ListNodeData*)a);
+		ReleaseList((QList<QString>*)a);
 	}
 
 	/// <summary>
@@ -1283,25 +1283,25 @@ internal partial class Module1
 	/// <summary>
 	/// Stores the alignment enum value directly as the flag word.
 	/// </summary>
-	internal static unsafe SignalCell* InitFlags(SignalCell* a, Qt.AlignmentFlag f)
+	internal static unsafe QFlags<Qt.AlignmentFlag>* InitFlags(QFlags<Qt.AlignmentFlag>* a, Qt.AlignmentFlag f)
 	{
 		*(int*)a = (int)f;
 		return a;
 	}
 
-	internal static unsafe ReferenceCell* InitFlags(ReferenceCell* a, Qt.ImageConversionFlag f)
+	internal static unsafe QFlags<Qt.ImageConversionFlag>* InitFlags(QFlags<Qt.ImageConversionFlag>* a, Qt.ImageConversionFlag f)
 	{
 		*(int*)a = (int)f;
 		return a;
 	}
 
-	internal static unsafe DataFrame* InitFlags(DataFrame* a, void** b)
+	internal static unsafe QFlags<QFileDialog.Option>* InitFlags(QFlags<QFileDialog.Option>* a, void** b)
 	{
 		*(int*)a = 0;
 		return a;
 	}
 
-	internal static unsafe UnitCell* InitFlags(UnitCell* a, QTextEdit.AutoFormattingFlag f)
+	internal static unsafe QFlags<QTextEdit.AutoFormattingFlag>* InitFlags(QFlags<QTextEdit.AutoFormattingFlag>* a, QTextEdit.AutoFormattingFlag f)
 	{
 		*(int*)a = (int)f;
 		return a;
@@ -1311,7 +1311,7 @@ internal partial class Module1
 	/// A node holds its string inline, so destroying the node destroys the string without freeing
 	/// the slot.
 	/// </summary>
-	internal static unsafe void DestroyNode(ListNodeData* a, ListNodeData.Node* n)
+	internal static unsafe void DestroyNode(QList<QString>* a, QList<QString>.Node* n)
 	{
 		DestroyString((QString*)n, 0u);
 	}
@@ -1319,7 +1319,7 @@ internal partial class Module1
 	/// <summary>
 	/// The object data pointer is the first int of the holder.
 	/// </summary>
-	internal static unsafe QObjectData* GetObjectData(ObjectHolder* a)
+	internal static unsafe QObjectData* GetObjectData(QScopedPointer<QObjectData>* a)
 	{
 		qt_noop();
 		return (QObjectData*)*(int*)a;
@@ -1444,31 +1444,31 @@ internal partial class Module1
 
 	internal static void InitRegistrationState()
 	{
-		RegistrationState = g.Progress.State.Idle;
+		RegistrationState = CrtImplementationDetails.Progress.State.Idle;
 	}
 
 	internal static void InitUnloadState()
 	{
-		UnloadState = g.Progress.State.Idle;
+		UnloadState = CrtImplementationDetails.Progress.State.Idle;
 	}
 
 	internal static void InitShutdownState()
 	{
-		ShutdownState = g.Progress.State.Idle;
+		ShutdownState = CrtImplementationDetails.Progress.State.Idle;
 	}
 
 	internal static void InitDefaultDomainState()
 	{
-		DefaultDomainState = g.Progress.State.Idle;
+		DefaultDomainState = CrtImplementationDetails.Progress.State.Idle;
 	}
 
 	/// <summary>
 	/// The failure message is stored in the context before abm runs, so an error raised by abm
 	/// reports this text.
 	/// </summary>
-	internal static unsafe void InitializeDefaultAppDomain(g.LanguageSupport* RegistrationContext)
+	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* RegistrationContext)
 	{
-		SetHandleString((GcHandleSlot*)RegistrationContext, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetHandleString((gcroot<string>*)RegistrationContext, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		abm();
 	}
 
@@ -1477,9 +1477,9 @@ internal partial class Module1
 	/// unload registration.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal static unsafe void InitializeUninitializer(g.LanguageSupport* RegistrationContext)
+	internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* RegistrationContext)
 	{
-		SetHandleString((GcHandleSlot*)RegistrationContext, "The C++ module failed to load during registration for the unload events.\n");
+		SetHandleString((gcroot<string>*)RegistrationContext, "The C++ module failed to load during registration for the unload events.\n");
 		ajs(new EventHandler(DomainUnload));
 	}
 
@@ -1534,7 +1534,7 @@ internal partial class Module1
 	/// here is combined with the original one through ajr rather than replacing it.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
-	internal static unsafe void Cleanup(g.LanguageSupport* RegistrationContext, Exception innerException)
+	internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* RegistrationContext, Exception innerException)
 	{
 		try
 		{
@@ -1561,13 +1561,13 @@ internal partial class Module1
 	/// along with the exception.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
-	internal static unsafe void Initialize(g.LanguageSupport* RegistrationContext)
+	internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* RegistrationContext)
 	{
 		bool flag = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetHandleString((GcHandleSlot*)RegistrationContext, "The C++ module failed to load.\n");
+			SetHandleString((gcroot<string>*)RegistrationContext, "The C++ module failed to load.\n");
 			// The increment sits in a finally block inside a constrained region. A thread abort
 			// therefore cannot separate the increment from setting flag, which keeps wg and
 			// Cleanup consistent.
@@ -1588,7 +1588,7 @@ internal partial class Module1
 			{
 				Cleanup(RegistrationContext, innerException);
 			}
-			ajp(GetHandleString((GcHandleSlot*)RegistrationContext), innerException);
+			ajp(GetHandleString((gcroot<string>*)RegistrationContext), innerException);
 		}
 		catch
 		{
@@ -1596,19 +1596,19 @@ internal partial class Module1
 			{
 				Cleanup(RegistrationContext, null);
 			}
-			ajp(GetHandleString((GcHandleSlot*)RegistrationContext), (Exception)null);
+			ajp(GetHandleString((gcroot<string>*)RegistrationContext), (Exception)null);
 		}
 	}
 
-	internal static unsafe g.LanguageSupport* CreateLanguageSupport(g.LanguageSupport* x)
+	internal static unsafe CrtImplementationDetails.LanguageSupport* CreateLanguageSupport(CrtImplementationDetails.LanguageSupport* x)
 	{
-		AllocateHandle((GcHandleSlot*)x);
+		AllocateHandle((gcroot<string>*)x);
 		return x;
 	}
 
-	internal static unsafe void DestroyLanguageSupport(g.LanguageSupport* x)
+	internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* x)
 	{
-		FreeHandle((GcHandleSlot*)x);
+		FreeHandle((gcroot<string>*)x);
 	}
 
 	/// <summary>
@@ -1616,7 +1616,7 @@ internal partial class Module1
 	/// handle that does not fit in 32 bits would be truncated.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal static unsafe GcHandleSlot* AllocateHandle(GcHandleSlot* x)
+	internal static unsafe gcroot<string>* AllocateHandle(gcroot<string>* x)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)x = (int)value.ToPointer();
@@ -1628,7 +1628,7 @@ internal partial class Module1
 	/// freeing the same handle twice is not guarded against.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(GcHandleSlot* x)
+	internal static unsafe void FreeHandle(gcroot<string>* x)
 	{
 		IntPtr value = new IntPtr(*(int*)x);
 		GCHandle handle = (GCHandle)value;
@@ -1640,7 +1640,7 @@ internal partial class Module1
 	/// Replaces the handle's target with the message string, so only the latest message is kept.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal static unsafe GcHandleSlot* SetHandleString(GcHandleSlot* x, string t)
+	internal static unsafe gcroot<string>* SetHandleString(gcroot<string>* x, string t)
 	{
 		IntPtr value = new IntPtr(*(int*)x);
 		GCHandle handle = (GCHandle)value;
@@ -1651,7 +1651,7 @@ internal partial class Module1
 	/// <summary>
 	/// The handle must still be allocated. The cast fails if the target is not a string.
 	/// </summary>
-	internal static unsafe string GetHandleString(GcHandleSlot* x)
+	internal static unsafe string GetHandleString(gcroot<string>* x)
 	{
 		IntPtr value = new IntPtr(*(int*)x);
 		GCHandle handle = (GCHandle)value;
@@ -1801,13 +1801,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Resolves through the module that contains g.ThisModule, so method tokens must come from that
-	/// module.
+	/// Resolves through the module that contains CrtImplementationDetails.ThisModule, so method
+	/// tokens must come from that module.
 	/// </summary>
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetModuleHandle()
 	{
-		return typeof(g.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	/// <summary>

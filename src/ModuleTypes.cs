@@ -21,7 +21,7 @@ internal struct mindKeyboard
 /// <summary>
 /// One int: a GCHandle value.
 /// </summary>
-internal struct GcHandleSlot
+internal struct gcroot<T>
 {
 	internal int handle;
 }
@@ -40,14 +40,14 @@ internal struct qCleanupResources_mindkeyboard__dest_class__
 {
 }
 
-namespace g
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Start-up's context: a handle to the message that a failure reports.
 	/// </summary>
 	internal struct LanguageSupport
 	{
-		internal GcHandleSlot message;
+		internal gcroot<string> message;
 	}
 
 	internal static class Progress

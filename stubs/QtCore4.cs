@@ -97,9 +97,12 @@ internal struct QObjectData
 {
 }
 
-internal struct ObjectHolder
+/// <summary>
+/// The object's d_ptr: the 32-bit address of its QObjectData.
+/// </summary>
+internal struct QScopedPointer<T>
 {
-	internal int d_ptr;
+	internal int d;
 }
 
 internal static class Qt
@@ -122,6 +125,10 @@ internal static class Qt
 	}
 
 	internal enum ImageConversionFlag
+	{
+	}
+
+	internal enum WindowType
 	{
 	}
 }
@@ -166,17 +173,17 @@ internal struct QStringList
 }
 
 /// <summary>
-/// QVector&lt;QString&gt;: the 32-bit address of its QVectorData.
+/// The 32-bit address of the vector's QVectorData.
 /// </summary>
-internal struct VariantCell
+internal struct QVector<T>
 {
 	internal int d;
 }
 
 /// <summary>
-/// QList&lt;QString&gt;: the 32-bit address of its QListData::Data.
+/// The 32-bit address of the list's QListData::Data.
 /// </summary>
-internal struct ListNodeData
+internal struct QList<T>
 {
 	internal int d;
 
@@ -186,39 +193,14 @@ internal struct ListNodeData
 	}
 }
 
-internal struct VectorHeader
+internal struct QVectorTypedData<T>
 {
 }
 
 /// <summary>
-/// The QFlags words: one int each.
+/// The flag word: one int.
 /// </summary>
-internal struct TokenCell
-{
-	internal int i;
-}
-
-internal struct SignalCell
-{
-	internal int i;
-}
-
-internal struct ReferenceCell
-{
-	internal int i;
-}
-
-internal struct ByteCell
-{
-	internal int i;
-}
-
-internal struct UnitCell
-{
-	internal int i;
-}
-
-internal struct DataFrame
+internal struct QFlags<T>
 {
 	internal int i;
 }
@@ -538,7 +520,7 @@ internal static unsafe class QtCore4
 	/// <summary>
 	/// QFile::open. Qt's ReadOnly, WriteOnly and ReadWrite bits are FileAccess's.
 	/// </summary>
-	internal static bool aeh(QFile* p0, ByteCell* p1)
+	internal static bool aeh(QFile* p0, QFlags<QIODevice.OpenModeFlag>* p1)
 	{
 		FileAccess access = (FileAccess)(p1->i & 3);
 		try

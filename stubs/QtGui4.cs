@@ -119,6 +119,13 @@ internal struct QGroupBox
 {
 }
 
+internal struct QFileDialog
+{
+	internal enum Option
+	{
+	}
+}
+
 internal static unsafe class QtGui4
 {
 	/// <summary>
@@ -216,7 +223,7 @@ internal static unsafe class QtGui4
 		}
 	}
 
-	internal static QMainWindow* agp(QMainWindow* p0, QWidget* p1, TokenCell* p2)
+	internal static QMainWindow* agp(QMainWindow* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
 	{
 		Widget(p0, p1, "QMainWindow");
 		return p0;
@@ -235,19 +242,19 @@ internal static unsafe class QtGui4
 		((int*)((int*)p1)[1])[2] = (int)p0;
 	}
 
-	internal static QWidget* ahb(QWidget* p0, QWidget* p1, TokenCell* p2)
+	internal static QWidget* ahb(QWidget* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
 	{
 		Widget(p0, p1, "QWidget");
 		return p0;
 	}
 
-	internal static QLabel* agu(QLabel* p0, QWidget* p1, TokenCell* p2)
+	internal static QLabel* agu(QLabel* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
 	{
 		Widget(p0, p1, "QLabel");
 		return p0;
 	}
 
-	internal static void agw(QLabel* p0, SignalCell* p1)
+	internal static void agw(QLabel* p0, QFlags<Qt.AlignmentFlag>* p1)
 	{
 		QtCore4.State(p0).Alignment = p1->i;
 	}

@@ -2,9 +2,9 @@ using Xunit;
 
 public unsafe class ContainerTests
 {
-	private static VariantCell NewVector(params string[] items)
+	private static QVector<QString> NewVector(params string[] items)
 	{
-		VariantCell v;
+		QVector<QString> v;
 		v.d = Module1.NewVectorData(&v, items.Length, items.Length);
 		for (int i = 0; i < items.Length; i++)
 		{
@@ -16,16 +16,16 @@ public unsafe class ContainerTests
 	[Fact]
 	public void VectorsAllocateDetachAndFreeByTheirRules()
 	{
-		VariantCell v;
+		QVector<QString> v;
 		Assert.Equal(20 + 9 * 4, msvcr90.BlockSize(Module1.AllocateVector(&v, 10)));
-		VariantCell a = NewVector("A", "B");
-		VariantCell b = a;
+		QVector<QString> a = NewVector("A", "B");
+		QVector<QString> b = a;
 		Module1.ade((QBasicAtomicInt*)a.d);
 		QString* element = Module1.VectorElementAt(&b, 1);
 		Assert.NotEqual(a.d, b.d);
 		Assert.Equal(1, *(int*)a.d);
 		Assert.Equal("B", QtCore4.Text(element));
-		VariantCell c = a;
+		QVector<QString> c = a;
 		Module1.ade((QBasicAtomicInt*)a.d);
 		Module1.ReleaseVector(&c);
 		Assert.Equal("A", QtCore4.Text(Module1.VectorAt(&a, 0)));

@@ -13,8 +13,8 @@ public class StartupTests
 		Assert.True(Module1.wd);
 		Assert.False(Module1.NeedsInitialization());
 		Assert.Equal(__enative_startup_state.initialized, Module1.__native_startup_state);
-		Assert.Equal(g.Progress.State.Completed, Module1.DefaultDomainState);
-		Assert.Equal(g.Progress.State.Completed, Module1.RegistrationState);
+		Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.DefaultDomainState);
+		Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.RegistrationState);
 		Assert.Equal(32u, Module1.wq);
 		Assert.Equal(32u, Module1.__exit_list_size_app_domain);
 		Assert.True(Module1.IsLockInitialized());
