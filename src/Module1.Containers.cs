@@ -25,7 +25,7 @@ internal partial class Module1
 	/// <summary>
 	/// The vector's size, at offset 8 of its header.
 	/// </summary>
-	internal static unsafe int yc(QVector<QString>* a)
+	internal static unsafe int VectorSize(QVector<QString>* a)
 	{
 		return *(int*)(*(int*)a + 8);
 	}
@@ -37,7 +37,7 @@ internal partial class Module1
 	internal static unsafe int NewVectorData(QVector<QString>* a, int alloc, int size)
 	{
 		int x = (int)AllocateVector(a, alloc);
-		adc((QBasicAtomicInt*)x, 1);
+		AtomicIntAssign((QBasicAtomicInt*)x, 1);
 		*(int*)(x + 4) = alloc;
 		*(int*)(x + 8) = size;
 		*(int*)(x + 12) = 1;
@@ -46,19 +46,19 @@ internal partial class Module1
 
 	/// <summary>
 	/// Detaches the vector: its strings are copied into an own block of the same capacity, and the
-	/// shared block loses this reference, freed by yl when it was the last.
+	/// shared block loses this reference, freed by DestroyVectorData when it was the last.
 	/// </summary>
-	internal static unsafe void yk(QVector<QString>* a)
+	internal static unsafe void DetachVectorHelper(QVector<QString>* a)
 	{
 		int old = *(int*)a;
-		int x = NewVectorData(a, *(int*)(old + 4), yc(a));
-		for (int i = 0; i < yc(a); i++)
+		int x = NewVectorData(a, *(int*)(old + 4), VectorSize(a));
+		for (int i = 0; i < VectorSize(a); i++)
 		{
-			adj((QString*)@new(4u, (QString*)(x + 16 + i * 4)), VectorAt(a, i));
+			InitString((QString*)@new(4u, (QString*)(x + 16 + i * 4)), VectorAt(a, i));
 		}
-		if (!adf((QBasicAtomicInt*)old))
+		if (!AtomicIntDeref((QBasicAtomicInt*)old))
 		{
-			yl(a, old);
+			DestroyVectorData(a, old);
 		}
 		*(int*)a = x;
 	}
@@ -67,20 +67,20 @@ internal partial class Module1
 	/// Frees the vector block x: its strings are destroyed from the last to the first, then the
 	/// block goes to FreeVector.
 	/// </summary>
-	internal static unsafe void yl(QVector<QString>* a, int x)
+	internal static unsafe void DestroyVectorData(QVector<QString>* a, int x)
 	{
 		for (int i = *(int*)(x + 8); i-- > 0;)
 		{
 			DestroyString((QString*)(x + 16 + i * 4), 0u);
 		}
-		FreeVector((QVectorTypedData<QString>*)x, yo(a));
+		FreeVector((QVectorTypedData<QString>*)x, VectorAlignment(a));
 	}
 
 	/// <summary>
 	/// The alignment of the vector's typed data: the larger of a pointer's and the header's own,
 	/// both 4 in this 32-bit layout.
 	/// </summary>
-	internal static unsafe int yo(QVector<QString>* a)
+	internal static unsafe int VectorAlignment(QVector<QString>* a)
 	{
 		int pointerAlignment = 4;
 		int dataAlignment = 4;
@@ -90,10 +90,10 @@ internal partial class Module1
 	/// <summary>
 	/// An empty list refers to the shared null data and holds a reference to it.
 	/// </summary>
-	internal static unsafe void aad(QList<QString>* a)
+	internal static unsafe void InitList(QList<QString>* a)
 	{
 		*(int*)a = (int)QListData.shared_null;
-		ade((QBasicAtomicInt*)QListData.shared_null);
+		AtomicIntRef((QBasicAtomicInt*)QListData.shared_null);
 	}
 
 	/// <summary>
@@ -101,20 +101,20 @@ internal partial class Module1
 	/// and copies its nodes there; otherwise QListData's append gives the slot. Each node's string
 	/// is built in its slot with the placement new.
 	/// </summary>
-	internal static unsafe void aae(QList<QString>* a, QString* t)
+	internal static unsafe void AppendToList(QList<QString>* a, QString* t)
 	{
 		void* n;
-		if (adb((QBasicAtomicInt*)*(int*)a, 1))
+		if (AtomicIntNotEquals((QBasicAtomicInt*)*(int*)a, 1))
 		{
 			int i = int.MaxValue;
-			QListData.Data* x = ain((QListData*)a, &i, 1);
+			QListData.Data* x = DetachGrowList((QListData*)a, &i, 1);
 			QList<QString>.Node* from = (QList<QString>.Node*)((nint)x + 20 + *(int*)((nint)x + 8) * 4);
 			QList<QString>.Node* to = (QList<QString>.Node*)(*(int*)a + 20 + *(int*)(*(int*)a + 8) * 4);
 			for (int j = 0; j < *(int*)((nint)x + 12) - *(int*)((nint)x + 8); j++)
 			{
-				adj((QString*)@new(4u, to + (j < i ? j : j + 1)), (QString*)(from + j));
+				InitString((QString*)@new(4u, to + (j < i ? j : j + 1)), (QString*)(from + j));
 			}
-			if (!adf((QBasicAtomicInt*)x))
+			if (!AtomicIntDeref((QBasicAtomicInt*)x))
 			{
 				FreeListData(a, x);
 			}
@@ -122,9 +122,9 @@ internal partial class Module1
 		}
 		else
 		{
-			n = adg((QListData*)a);
+			n = AppendListNode((QListData*)a);
 		}
-		adj((QString*)@new(4u, n), t);
+		InitString((QString*)@new(4u, n), t);
 	}
 
 	/// <summary>
@@ -134,6 +134,6 @@ internal partial class Module1
 	internal static unsafe bool qStringComparisonHelper(QStringRef* s1, sbyte* s2)
 	{
 		QLatin1String latin1;
-		return xc(adk(&latin1, s2), s1);
+		return StringEquals(InitLatin1String(&latin1, s2), s1);
 	}
 }

@@ -15,7 +15,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe epocManager* CreateEpocManager(epocManager* a, mindKeyboard* parent)
 	{
-		afs((QThread*)a, (QObject*)parent);
+		CreateThread((QThread*)a, (QObject*)parent);
 		if (EpocManagerVtable == 0)
 		{
 			EpocManagerVtable = (int)@new(8u);
@@ -29,7 +29,7 @@ internal partial class Module1
 		for (int i = 0; i < 26; i++)
 		{
 			letter[0] = (sbyte)('A' + i);
-			adj((QString*)@new(4u, VectorAt(symbols, i)), letter);
+			InitString((QString*)@new(4u, VectorAt(symbols, i)), letter);
 		}
 		for (int i = 0; i < 5; i++)
 		{
@@ -52,7 +52,7 @@ internal partial class Module1
 	internal static unsafe void DestroyEpocManager(epocManager* a)
 	{
 		ReleaseVector((QVector<QString>*)((nint)a + 252));
-		aft((QThread*)a);
+		DestroyThread((QThread*)a);
 	}
 
 	/// <summary>
@@ -71,7 +71,7 @@ internal partial class Module1
 			while (IsActive(a))
 			{
 				ReadHeadset(a, eEvent, eState);
-				afw((uint)*(int*)((nint)a + 292));
+				SleepMilliseconds((uint)*(int*)((nint)a + 292));
 			}
 			EE_EmoStateFree(eState);
 			EE_EmoEngineEventFree(eEvent);
@@ -79,9 +79,9 @@ internal partial class Module1
 		else
 		{
 			QString text;
-			adj(&text, CString("The security code was refused."));
-			adv((QLabel*)*(int*)((nint)window + 48), &text);
-			adn(&text);
+			InitString(&text, CString("The security code was refused."));
+			SetLabelText((QLabel*)*(int*)((nint)window + 48), &text);
+			ReleaseString(&text);
 		}
 		EE_EngineDisconnect();
 		EndSession(window);
@@ -95,28 +95,28 @@ internal partial class Module1
 	internal static unsafe mindKeyboard* CreateMindKeyboard(mindKeyboard* a)
 	{
 		QFlags<Qt.WindowType> flags;
-		agp((QMainWindow*)a, null, InitFlags(&flags, (void**)null));
+		CreateMainWindow((QMainWindow*)a, null, InitFlags(&flags, (void**)null));
 		QWidget* central = (QWidget*)@new(20u);
-		ahb(central, (QWidget*)a, InitFlags(&flags, (void**)null));
+		CreateWidget(central, (QWidget*)a, InitFlags(&flags, (void**)null));
 		SetupWidget(a, 20, central, "centralWidget");
 		for (int i = 0; i < 5; i++)
 		{
 			QLabel* label = (QLabel*)@new(20u);
-			agu(label, central, InitFlags(&flags, (void**)null));
+			CreateLabel(label, central, InitFlags(&flags, (void**)null));
 			QFlags<Qt.AlignmentFlag> alignment;
-			agw(label, InitFlags(&alignment, Qt.AlignmentFlag.AlignCenter));
+			SetLabelAlignment(label, InitFlags(&alignment, Qt.AlignmentFlag.AlignCenter));
 			SetupWidget(a, 24 + i * 4, label, "rowLabel" + (i + 1));
 		}
 		QTextEdit* textArea = (QTextEdit*)@new(20u);
-		aiy(textArea, central);
+		CreateTextEdit(textArea, central);
 		SetupWidget(a, 44, textArea, "textArea");
 		QLabel* status = (QLabel*)@new(20u);
-		agu(status, central, InitFlags(&flags, (void**)null));
+		CreateLabel(status, central, InitFlags(&flags, (void**)null));
 		SetupWidget(a, 48, status, "statusLabel");
 		QWidget* panel = (QWidget*)@new(20u);
-		ahb(panel, central, InitFlags(&flags, (void**)null));
+		CreateWidget(panel, central, InitFlags(&flags, (void**)null));
 		SetupWidget(a, 248, panel, "settingsPanel");
-		agt((QMainWindow*)a, central);
+		SetCentralWidget((QMainWindow*)a, central);
 		*(int*)((nint)a + 264) = (int)CreateEpocManager((epocManager*)@new(348u), a);
 		*(int*)((nint)a + 268) = 0;
 		LoadSettings(a);
@@ -129,9 +129,9 @@ internal partial class Module1
 	internal static unsafe void SetupWidget(mindKeyboard* a, int offset, void* widget, string name)
 	{
 		QString objectName;
-		adj(&objectName, CString(name));
-		aix((QObject*)widget, &objectName);
-		adn(&objectName);
+		InitString(&objectName, CString(name));
+		SetObjectName((QObject*)widget, &objectName);
+		ReleaseString(&objectName);
 		*(int*)((nint)a + offset) = (int)widget;
 	}
 
@@ -143,7 +143,7 @@ internal partial class Module1
 		epocManager* manager = (epocManager*)*(int*)((nint)a + 264);
 		DestroyEpocManager(manager);
 		delete(manager);
-		agq((QMainWindow*)a);
+		DestroyMainWindow((QMainWindow*)a);
 	}
 
 	/// <summary>
@@ -154,14 +154,14 @@ internal partial class Module1
 	internal static unsafe int main(int argc, sbyte** argv)
 	{
 		QApplication* application = (QApplication*)@new(8u);
-		afy(application, &argc, argv, 0x040807);
+		CreateApplication(application, &argc, argv, 0x040807);
 		mindKeyboard* window = CreateMindKeyboard((mindKeyboard*)@new(272u));
-		afx((QWidget*)window);
+		ShowWidget((QWidget*)window);
 		BeginSession(window);
-		int result = aga();
+		int result = ExecApplication();
 		DestroyMindKeyboard(window);
 		delete(window);
-		afz(application);
+		DestroyApplication(application);
 		delete(application);
 		return result;
 	}

@@ -4,9 +4,9 @@ internal partial class Module1
 	/// Moves the centre index at 276 by step round the symbols, wrapping at both ends, and shows the
 	/// new row.
 	/// </summary>
-	internal static unsafe void zd(epocManager* a, int step)
+	internal static unsafe void MoveCentre(epocManager* a, int step)
 	{
-		int count = yc((QVector<QString>*)((nint)a + 252));
+		int count = VectorSize((QVector<QString>*)((nint)a + 252));
 		*(int*)((nint)a + 276) = ((*(int*)((nint)a + 276) + step) % count + count) % count;
 		UpdateLabels(a);
 	}
@@ -14,14 +14,14 @@ internal partial class Module1
 	/// <summary>
 	/// Appends the centre symbol to the text area of the parent window.
 	/// </summary>
-	internal static unsafe void ze(epocManager* a)
+	internal static unsafe void TypeCentre(epocManager* a)
 	{
 		QTextEdit* textArea = (QTextEdit*)*(int*)((nint)ParentWindow(a) + 44);
 		QString text;
-		afm(textArea, &text);
-		aet(&text, VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276)));
-		aja(textArea, &text);
-		adn(&text);
+		GetPlainText(textArea, &text);
+		AppendToString(&text, VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276)));
+		SetPlainText(textArea, &text);
+		ReleaseString(&text);
 	}
 
 	/// <summary>

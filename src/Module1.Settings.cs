@@ -12,36 +12,36 @@ internal partial class Module1
 		epocManager* manager = (epocManager*)*(int*)((nint)a + 264);
 		delegate*<epocManager*, int, void>* setters = stackalloc delegate*<epocManager*, int, void>[] { &SetFirstAction, &SetSecondAction, &SetThirdAction, &SetFrequency, &SetThreshold, &SetParameterS, &SetParameterT, &SetParameterB, &SetParameterR };
 		QString fileName;
-		adj(&fileName, CString("settings.xml"));
+		InitString(&fileName, CString("settings.xml"));
 		QFile file;
-		aef(&file, &fileName);
+		CreateFile(&file, &fileName);
 		QFlags<QIODevice.OpenModeFlag> mode;
-		if (afo(&file) && aeh(&file, InitFlags(&mode, QIODevice.OpenModeFlag.ReadOnly)))
+		if (FileExists(&file) && OpenFile(&file, InitFlags(&mode, QIODevice.OpenModeFlag.ReadOnly)))
 		{
 			QStringList keys;
 			InitStringList(&keys);
 			QString text;
 			foreach (string key in SettingKeys)
 			{
-				adj(&text, CString(key));
+				InitString(&text, CString(key));
 				AppendString(&keys, &text);
-				adn(&text);
+				ReleaseString(&text);
 			}
 			QLatin1String setting;
-			adk(&setting, CString("setting"));
+			InitLatin1String(&setting, CString("setting"));
 			QString nameAttribute;
-			adj(&nameAttribute, CString("name"));
+			InitString(&nameAttribute, CString("name"));
 			QXmlStreamReader reader;
-			adx(&reader, (QIODevice*)&file);
+			CreateXmlReader(&reader, (QIODevice*)&file);
 			bool inSettings = false;
-			while (!adp(&reader) && !aea(&reader))
+			while (!XmlAtEnd(&reader) && !XmlHasError(&reader))
 			{
-				if (aeb(&reader) != QXmlStreamReader.TokenType.StartElement)
+				if (XmlReadNext(&reader) != QXmlStreamReader.TokenType.StartElement)
 				{
 					continue;
 				}
 				QStringRef name;
-				aee(&reader, &name);
+				XmlName(&reader, &name);
 				if (StringRefEquals(&name, CString("settings")))
 				{
 					inSettings = true;
@@ -49,28 +49,28 @@ internal partial class Module1
 				else if (inSettings && StringRefEquals(&name, &setting))
 				{
 					QXmlStreamAttributes attributes;
-					aec(&reader, &attributes);
+					XmlAttributes(&reader, &attributes);
 					QStringRef key;
-					aez(&attributes, &key, &nameAttribute);
+					XmlAttributeValue(&attributes, &key, &nameAttribute);
 					int d = *(int*)&keys;
 					for (int i = 0; i < *(int*)(d + 12) - *(int*)(d + 8); i++)
 					{
 						if (StringRefEquals(&key, (QString*)(d + 20 + (*(int*)(d + 8) + i) * 4)))
 						{
-							aed(&reader, &text);
-							setters[i](manager, aev(&text, null, 10));
-							adn(&text);
+							XmlReadElementText(&reader, &text);
+							setters[i](manager, StringToInt(&text, null, 10));
+							ReleaseString(&text);
 						}
 					}
-					adq(&attributes);
+					DestroyXmlAttributes(&attributes);
 				}
 			}
-			ady(&reader);
-			adn(&nameAttribute);
+			DestroyXmlReader(&reader);
+			ReleaseString(&nameAttribute);
 			ReleaseStringList(&keys);
-			aei(&file);
+			CloseFile(&file);
 		}
-		aeg(&file);
-		adn(&fileName);
+		DestroyFile(&file);
+		ReleaseString(&fileName);
 	}
 }

@@ -19,25 +19,25 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool ada(QBasicAtomicInt* p0, int p1);
+	public static extern unsafe bool AtomicIntEquals(QBasicAtomicInt* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool adb(QBasicAtomicInt* p0, int p1);
+	public static extern unsafe bool AtomicIntNotEquals(QBasicAtomicInt* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QBasicAtomicInt* adc(QBasicAtomicInt* p0, int p1);
-
-	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool ade(QBasicAtomicInt* p0);
+	public static extern unsafe QBasicAtomicInt* AtomicIntAssign(QBasicAtomicInt* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool adf(QBasicAtomicInt* p0);
+	public static extern unsafe bool AtomicIntRef(QBasicAtomicInt* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void** adg(QListData* p0);
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern unsafe bool AtomicIntDeref(QBasicAtomicInt* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	public static extern unsafe void** AppendListNode(QListData* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void** adh(QListData* p0);
@@ -46,10 +46,10 @@ internal partial class Module1
 	public static extern unsafe QString* adi(QString* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* adj(QString* p0, sbyte* p1);
+	public static extern unsafe QString* InitString(QString* p0, sbyte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QLatin1String* adk(QLatin1String* p0, sbyte* p1);
+	public static extern unsafe QLatin1String* InitLatin1String(QLatin1String* p0, sbyte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe int adl(QString* p0);
@@ -58,32 +58,32 @@ internal partial class Module1
 	public static extern unsafe QChar* adm(QString* p0, QChar* p1, int p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* adj(QString* p0, QString* p1);
+	public static extern unsafe QString* InitString(QString* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* adj(QString* p0);
+	public static extern unsafe QString* InitString(QString* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void adn(QString* p0);
+	public static extern unsafe void ReleaseString(QString* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void ado(QStringRef* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool adp(QXmlStreamReader* p0);
+	public static extern unsafe bool XmlAtEnd(QXmlStreamReader* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void adq(QXmlStreamAttributes* p0);
+	public static extern unsafe void DestroyXmlAttributes(QXmlStreamAttributes* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QVectorData* adr(int p0, int p1);
+	public static extern unsafe QVectorData* AllocateVectorData(int p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe QVectorData* ads(QVectorData* p0, int p1, int p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void adt(QVectorData* p0, int p1);
+	public static extern unsafe void FreeVectorData(QVectorData* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern int adu(int p0, int p1, int p2, [MarshalAs(UnmanagedType.U1)] bool p3);
@@ -98,51 +98,51 @@ internal partial class Module1
 	public static extern unsafe int __CxxDetectRethrow(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void adv(QLabel* p0, QString* p1);
+	public static extern unsafe void SetLabelText(QLabel* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void adw(QWidget* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	public static extern unsafe void SetWidgetVisible(QWidget* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QXmlStreamReader* adx(QXmlStreamReader* p0, QIODevice* p1);
+	public static extern unsafe QXmlStreamReader* CreateXmlReader(QXmlStreamReader* p0, QIODevice* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void ady(QXmlStreamReader* p0);
+	public static extern unsafe void DestroyXmlReader(QXmlStreamReader* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void adz(QXmlStreamReader* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool aea(QXmlStreamReader* p0);
+	public static extern unsafe bool XmlHasError(QXmlStreamReader* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QXmlStreamReader.TokenType aeb(QXmlStreamReader* p0);
+	public static extern unsafe QXmlStreamReader.TokenType XmlReadNext(QXmlStreamReader* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QXmlStreamAttributes* aec(QXmlStreamReader* p0, QXmlStreamAttributes* p1);
+	public static extern unsafe QXmlStreamAttributes* XmlAttributes(QXmlStreamReader* p0, QXmlStreamAttributes* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* aed(QXmlStreamReader* p0, QString* p1);
+	public static extern unsafe QString* XmlReadElementText(QXmlStreamReader* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QStringRef* aee(QXmlStreamReader* p0, QStringRef* p1);
+	public static extern unsafe QStringRef* XmlName(QXmlStreamReader* p0, QStringRef* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QFile* aef(QFile* p0, QString* p1);
+	public static extern unsafe QFile* CreateFile(QFile* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void aeg(QFile* p0);
+	public static extern unsafe void DestroyFile(QFile* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool aeh(QFile* p0, QFlags<QIODevice.OpenModeFlag>* p1);
+	public static extern unsafe bool OpenFile(QFile* p0, QFlags<QIODevice.OpenModeFlag>* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void aei(QFile* p0);
+	public static extern unsafe void CloseFile(QFile* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
@@ -187,16 +187,16 @@ internal partial class Module1
 	public static extern unsafe void aes(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* adj(QString* p0, QChar p1);
+	public static extern unsafe QString* InitString(QString* p0, QChar p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* aet(QString* p0, QString* p1);
+	public static extern unsafe QString* AppendToString(QString* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe QString* aeu(QString* p0, sbyte* p1, int p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe int aev(QString* p0, bool* p1, int p2);
+	public static extern unsafe int StringToInt(QString* p0, bool* p1, int p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe QString* aew(QString* p0, int p1, int p2);
@@ -212,17 +212,17 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool xc(QLatin1String* p0, QStringRef* p1);
+	public static extern unsafe bool StringEquals(QLatin1String* p0, QStringRef* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool xc(QString* p0, QStringRef* p1);
+	public static extern unsafe bool StringEquals(QString* p0, QStringRef* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void* qMemSet(void* p0, int p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QStringRef* aez(QXmlStreamAttributes* p0, QStringRef* p1, QString* p2);
+	public static extern unsafe QStringRef* XmlAttributeValue(QXmlStreamAttributes* p0, QStringRef* p1, QString* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern void qBadAlloc();
@@ -272,10 +272,10 @@ internal partial class Module1
 	public static extern unsafe QByteArray* afl(QByteArray* p0, QByteArray* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* adj(QString* p0, QByteArray* p1);
+	public static extern unsafe QString* InitString(QString* p0, QByteArray* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QString* afm(QTextEdit* p0, QString* p1);
+	public static extern unsafe QString* GetPlainText(QTextEdit* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe int EE_EmoEngineEventGetEmoState(void* p0, void* p1);
@@ -315,7 +315,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool afo(QFile* p0);
+	public static extern unsafe bool FileExists(QFile* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern int EE_EngineDisconnect();
@@ -373,10 +373,10 @@ internal partial class Module1
 	public static extern unsafe int ES_ExpressivIsLookingLeft(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QThread* afs(QThread* p0, QObject* p1);
+	public static extern unsafe QThread* CreateThread(QThread* p0, QObject* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void aft(QThread* p0);
+	public static extern unsafe void DestroyThread(QThread* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void afu(QThread* p0, int p1);
@@ -385,7 +385,7 @@ internal partial class Module1
 	public static extern unsafe void afv(QThread* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern void afw(uint p0);
+	public static extern void SleepMilliseconds(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe int EE_EmoEngineEventGetUserId(void* p0, uint* p1);
@@ -400,16 +400,16 @@ internal partial class Module1
 	public static extern unsafe int EE_LoadUserProfile(uint p0, sbyte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void afx(QWidget* p0);
+	public static extern unsafe void ShowWidget(QWidget* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QApplication* afy(QApplication* p0, int* p1, sbyte** p2, int p3);
+	public static extern unsafe QApplication* CreateApplication(QApplication* p0, int* p1, sbyte** p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void afz(QApplication* p0);
+	public static extern unsafe void DestroyApplication(QApplication* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern int aga();
+	public static extern int ExecApplication();
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -460,10 +460,10 @@ internal partial class Module1
 	public static extern unsafe void ago(QAction* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QMainWindow* agp(QMainWindow* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
+	public static extern unsafe QMainWindow* CreateMainWindow(QMainWindow* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void agq(QMainWindow* p0);
+	public static extern unsafe void DestroyMainWindow(QMainWindow* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void agr(QMainWindow* p0, QMenuBar* p1);
@@ -472,16 +472,16 @@ internal partial class Module1
 	public static extern unsafe void ags(QMainWindow* p0, QStatusBar* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void agt(QMainWindow* p0, QWidget* p1);
+	public static extern unsafe void SetCentralWidget(QMainWindow* p0, QWidget* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QLabel* agu(QLabel* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
+	public static extern unsafe QLabel* CreateLabel(QLabel* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void agv(QLabel* p0, Qt.TextFormat p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void agw(QLabel* p0, QFlags<Qt.AlignmentFlag>* p1);
+	public static extern unsafe void SetLabelAlignment(QLabel* p0, QFlags<Qt.AlignmentFlag>* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void agx(QLabel* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
@@ -496,7 +496,7 @@ internal partial class Module1
 	public static extern unsafe void aha(QLabel* p0, QPixmap* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QWidget* ahb(QWidget* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
+	public static extern unsafe QWidget* CreateWidget(QWidget* p0, QWidget* p1, QFlags<Qt.WindowType>* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void ahc(QWidget* p0, QFont* p1);
@@ -610,7 +610,7 @@ internal partial class Module1
 	public static extern unsafe void aim(QMenu* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QListData.Data* ain(QListData* p0, int* p1, int p2);
+	public static extern unsafe QListData.Data* DetachGrowList(QListData* p0, int* p1, int p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void** aio(QListData* p0);
@@ -634,22 +634,22 @@ internal partial class Module1
 	public static extern unsafe void aiu(QFont* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void aiv(QThread* p0, QThread.Priority p1);
+	public static extern unsafe void SetThreadPriority(QThread* p0, QThread.Priority p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe QString* aiw(QObject* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void aix(QObject* p0, QString* p1);
+	public static extern unsafe void SetObjectName(QObject* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe QTextEdit* aiy(QTextEdit* p0, QWidget* p1);
+	public static extern unsafe QTextEdit* CreateTextEdit(QTextEdit* p0, QWidget* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe void aiz(QTextEdit* p0, QFlags<QTextEdit.AutoFormattingFlag>* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
-	public static extern unsafe void aja(QTextEdit* p0, QString* p1);
+	public static extern unsafe void SetPlainText(QTextEdit* p0, QString* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
 	public static extern unsafe QComboBox* ajb(QComboBox* p0, QWidget* p1);
@@ -717,19 +717,19 @@ internal partial class Module1
 	public static extern void Sleep(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern void ajp(string p0, Exception p1);
+	public static extern void ThrowModuleLoadException(string p0, Exception p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern void ajp(string p0);
+	public static extern void ThrowModuleLoadException(string p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern void ajq();
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern void ajr(Exception p0, Exception p1);
+	public static extern void ThrowNestedModuleLoadException(Exception p0, Exception p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	public static extern void ajs(EventHandler p0);
+	public static extern void RegisterModuleUninitializer(EventHandler p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity, DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
 	public static extern void _cexit();
@@ -817,12 +817,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The arguments are passed to xc in the reverse order of this method's parameters.
+	/// The arguments are passed to StringEquals in the reverse order of this method's parameters.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringRefEquals(QStringRef* s1, QString* s2)
 	{
-		bool result = xc(s2, s1);
+		bool result = StringEquals(s2, s1);
 		return result;
 	}
 
@@ -832,7 +832,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringRefEquals(QStringRef* s1, QLatin1String* s2)
 	{
-		bool result = xc(s2, s1);
+		bool result = StringEquals(s2, s1);
 		return result;
 	}
 
@@ -980,13 +980,14 @@ internal partial class Module1
 
 	/// <summary>
 	/// Releases the vector whose header pointer is stored in the first int of a. A null header is
-	/// skipped. yl runs only when adf on the header's counter returns false.
+	/// skipped. DestroyVectorData runs only when AtomicIntDeref on the header's counter returns
+	/// false.
 	/// </summary>
 	internal static unsafe void ReleaseVector(QVector<QString>* a)
 	{
-		if (*(int*)a != 0 && !adf((QBasicAtomicInt*)*(int*)a))
+		if (*(int*)a != 0 && !AtomicIntDeref((QBasicAtomicInt*)*(int*)a))
 		{
-			yl(a, *(int*)a);
+			DestroyVectorData(a, *(int*)a);
 		}
 	}
 
@@ -1017,11 +1018,11 @@ internal partial class Module1
 
 	/// <summary>
 	/// Same release pattern for list data. A null pointer is skipped, and the nodes and storage are
-	/// freed only when adf returns false.
+	/// freed only when AtomicIntDeref returns false.
 	/// </summary>
 	internal static unsafe void ReleaseList(QList<QString>* a)
 	{
-		if (*(int*)a != 0 && !adf((QBasicAtomicInt*)*(int*)a))
+		if (*(int*)a != 0 && !AtomicIntDeref((QBasicAtomicInt*)*(int*)a))
 		{
 			FreeListData(a, (QListData.Data*)*(int*)a);
 		}
@@ -1038,12 +1039,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// adn always runs. The memory is deleted only when bit 0 of b is set. The pointer is returned
-	/// even after it has been deleted, so the caller must not use it in that case.
+	/// ReleaseString always runs. The memory is deleted only when bit 0 of b is set. The pointer is
+	/// returned even after it has been deleted, so the caller must not use it in that case.
 	/// </summary>
 	internal static unsafe void* DestroyString(QString* a, uint b)
 	{
-		adn(a);
+		ReleaseString(a);
 		if ((b & 1) != 0)
 		{
 			delete(a);
@@ -1060,23 +1061,23 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Forwards the block and its alignment unchanged to adt.
+	/// Forwards the block and its alignment unchanged to FreeVectorData.
 	/// </summary>
 	internal static unsafe void FreeVector(QVectorTypedData<QString>* x, int alignment)
 	{
-		adt((QVectorData*)x, alignment);
+		FreeVectorData((QVectorData*)x, alignment);
 	}
 
 	/// <summary>
 	/// Nodes sit in 4-byte slots that start 20 bytes into the data block. The begin and end indexes
 	/// are read from offsets 8 and 12. For example, begin 2 and end 5 destroy the nodes at d+28,
-	/// d+32 and d+36. The block itself goes to qFree only when ada on its counter with 0 returns
-	/// true.
+	/// d+32 and d+36. The block itself goes to qFree only when AtomicIntEquals on its counter with
+	/// 0 returns true.
 	/// </summary>
 	internal static unsafe void FreeListData(QList<QString>* a, QListData.Data* d)
 	{
 		DestroyNodes(a, (QList<QString>.Node*)((nint)d + 20 + *(int*)((nint)d + 8) * 4), (QList<QString>.Node*)((nint)d + 20 + *(int*)((nint)d + 12) * 4));
-		if (ada((QBasicAtomicInt*)d, 0))
+		if (AtomicIntEquals((QBasicAtomicInt*)d, 0))
 		{
 			qFree(d);
 		}
@@ -1091,7 +1092,7 @@ internal partial class Module1
 		while (from != to)
 		{
 			to = (QList<QString>.Node*)((nint)to - 4);
-			// Flag 0 runs adn on the string without deleting the slot, because the slot memory
+			// Flag 0 runs ReleaseString on the string without deleting the slot, because the slot memory
 			// belongs to the list block.
 			DestroyString((QString*)(nint)to, 0u);
 		}
@@ -1104,7 +1105,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe QVectorData* AllocateVector(QVector<QString>* a, int alloc)
 	{
-		QVectorData* ptr = adr(VectorHeaderSize(a) + (alloc - 1) * 4, yo(a));
+		QVectorData* ptr = AllocateVectorData(VectorHeaderSize(a) + (alloc - 1) * 4, VectorAlignment(a));
 		if (ptr == null)
 		{
 			qBadAlloc();
@@ -1121,64 +1122,64 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void UpdateLabels(epocManager* a)
 	{
-		// At index 0 the two left labels wrap to the last two elements, found through yc minus 2
-		// and yc minus 1. For example, if yc gives 26, they show elements 24 and 25, then 0, 1 and
-		// 2.
+		// At index 0 the two left labels wrap to the last two elements, found through VectorSize minus
+		// 2 and VectorSize minus 1. For example, if VectorSize gives 26, they show elements 24 and 25,
+		// then 0, 1 and 2.
 		if (*(int*)((nint)a + 276) == 0)
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), yc((QVector<QString>*)((nint)a + 252)) - 2));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), yc((QVector<QString>*)((nint)a + 252)) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			SetLabelText((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), VectorSize((QVector<QString>*)((nint)a + 252)) - 2));
+			SetLabelText((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), VectorSize((QVector<QString>*)((nint)a + 252)) - 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			SetLabelText((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
 		else if (*(int*)((nint)a + 276) == 1)
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), yc((QVector<QString>*)((nint)a + 252)) - 1));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			SetLabelText((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), VectorSize((QVector<QString>*)((nint)a + 252)) - 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			SetLabelText((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
-		else if (*(int*)((nint)a + 276) == yc((QVector<QString>*)((nint)a + 252)) - 2)
+		else if (*(int*)((nint)a + 276) == VectorSize((QVector<QString>*)((nint)a + 252)) - 2)
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), 0));
+			SetLabelText((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			SetLabelText((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			SetLabelText((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), 0));
 		}
-		else if (*(int*)((nint)a + 276) == yc((QVector<QString>*)((nint)a + 252)) - 1)
+		else if (*(int*)((nint)a + 276) == VectorSize((QVector<QString>*)((nint)a + 252)) - 1)
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), 0));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			SetLabelText((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			SetLabelText((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), 0));
+			SetLabelText((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), 1));
 		}
 		else
 		{
-			adv((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
-			adv((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
-			adv((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
-			adv((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
-			adv((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
+			SetLabelText((QLabel*)*(int*)((nint)a + 256), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 2));
+			SetLabelText((QLabel*)*(int*)((nint)a + 260), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) - 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 264), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 0));
+			SetLabelText((QLabel*)*(int*)((nint)a + 268), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 1));
+			SetLabelText((QLabel*)*(int*)((nint)a + 272), VectorElementAt((QVector<QString>*)((nint)a + 252), *(int*)((nint)a + 276) + 2));
 		}
 	}
 
 	internal static unsafe void MovePrevious(epocManager* a)
 	{
-		zd(a, -1);
+		MoveCentre(a, -1);
 	}
 
 	internal static unsafe void MoveNext(epocManager* a)
 	{
-		zd(a, 1);
+		MoveCentre(a, 1);
 	}
 
 	internal static unsafe void SelectCurrent(epocManager* a)
 	{
-		ze(a);
+		TypeCentre(a);
 	}
 
 	/// <summary>
@@ -1218,13 +1219,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// yk runs only when adb returns true for the header's counter with argument 1.
+	/// DetachVectorHelper runs only when AtomicIntNotEquals returns true for the header's counter
+	/// with argument 1.
 	/// </summary>
 	internal static unsafe void DetachVector(QVector<QString>* a)
 	{
-		if (adb((QBasicAtomicInt*)*(int*)a, 1))
+		if (AtomicIntNotEquals((QBasicAtomicInt*)*(int*)a, 1))
 		{
-			yk(a);
+			DetachVectorHelper(a);
 		}
 	}
 
@@ -1236,18 +1238,18 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The list is set up by aad before the pointer is handed back, so it can be appended to
+	/// The list is set up by InitList before the pointer is handed back, so it can be appended to
 	/// immediately.
 	/// </summary>
 	internal static unsafe QStringList* InitStringList(QStringList* a)
 	{
-		aad((QList<QString>*)a);
+		InitList((QList<QString>*)a);
 		return a;
 	}
 
 	internal static unsafe QStringList* AppendString(QStringList* a, QString* str)
 	{
-		aae((QList<QString>*)a, str);
+		AppendToList((QList<QString>*)a, str);
 		return a;
 	}
 
@@ -1261,23 +1263,23 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Order matters here. adw is called with false on the widget at offset 248 (20 + 228), then zb
-	/// runs on the thread at offset 264, and only after that is the thread priority set to
-	/// InheritPriority.
+	/// Order matters here. SetWidgetVisible is called with false on the widget at offset 248 (20 +
+	/// 228), then StartThread runs on the thread at offset 264, and only after that is the thread
+	/// priority set to InheritPriority.
 	/// </summary>
 	internal static unsafe void BeginSession(mindKeyboard* a)
 	{
-		adw((QWidget*)*(int*)((nint)a + 20 + 228), false);
-		zb((QThread*)*(int*)((nint)a + 264));
-		aiv((QThread*)*(int*)((nint)a + 264), QThread.Priority.InheritPriority);
+		SetWidgetVisible((QWidget*)*(int*)((nint)a + 20 + 228), false);
+		StartThread((QThread*)*(int*)((nint)a + 264));
+		SetThreadPriority((QThread*)*(int*)((nint)a + 264), QThread.Priority.InheritPriority);
 	}
 
 	/// <summary>
-	/// Passes the int at offset 268 to xt. It is a plain value, not a pointer.
+	/// Passes the int at offset 268 to ExitApplication. It is a plain value, not a pointer.
 	/// </summary>
 	internal static unsafe void EndSession(mindKeyboard* a)
 	{
-		xt(*(int*)((nint)a + 268));
+		ExitApplication(*(int*)((nint)a + 268));
 	}
 
 	/// <summary>
@@ -1326,11 +1328,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Stores the result of qInitResources_mindkeyboard in vf.
+	/// Stores the result of qInitResources_mindkeyboard in
+	/// qInitResources_mindkeyboard__init_variable__.
 	/// </summary>
 	internal static void InitResources()
 	{
-		vf = qInitResources_mindkeyboard();
+		qInitResources_mindkeyboard__init_variable__ = qInitResources_mindkeyboard();
 	}
 
 	internal static unsafe qCleanupResources_mindkeyboard__dest_class__* CreateResourceCleanup(qCleanupResources_mindkeyboard__dest_class__* a)
@@ -1405,14 +1408,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Initialization is needed when the first condition (abj true and wd clear) holds. It is also
-	/// needed when abk is true, wf is clear and native startup is still uninitialized.
+	/// Initialization is needed when the first condition (HasPerProcess true and
+	/// InitializedPerProcess clear) holds. It is also needed when HasNative is true,
+	/// InitializedNative is clear and native startup is still uninitialized.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
 		int result;
-		if ((abj() && !wd) || (abk() && !wf && __native_startup_state == __enative_startup_state.uninitialized))
+		if ((HasPerProcess() && !InitializedPerProcess) || (HasNative() && !InitializedNative && __native_startup_state == __enative_startup_state.uninitialized))
 		{
 			result = 1;
 		}
@@ -1463,13 +1467,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The failure message is stored in the context before abm runs, so an error raised by abm
-	/// reports this text.
+	/// The failure message is stored in the context before InitializeDefaultDomain runs, so an
+	/// error raised by InitializeDefaultDomain reports this text.
 	/// </summary>
 	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* RegistrationContext)
 	{
 		SetHandleString((gcroot<string>*)RegistrationContext, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		abm();
+		InitializeDefaultDomain();
 	}
 
 	/// <summary>
@@ -1480,7 +1484,7 @@ internal partial class Module1
 	internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* RegistrationContext)
 	{
 		SetHandleString((gcroot<string>*)RegistrationContext, "The C++ module failed to load during registration for the unload events.\n");
-		ajs(new EventHandler(DomainUnload));
+		RegisterModuleUninitializer(new EventHandler(DomainUnload));
 	}
 
 	internal static void RunAppExitCallback()
@@ -1489,21 +1493,21 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Runs _exit_callback first, then clears wd. _cexit runs and native startup is reset to
-	/// uninitialized only when wj is set, and wj is cleared after that, so this step cannot repeat.
-	/// wf is cleared last. Always returns 0.
+	/// Runs _exit_callback first, then clears InitializedPerProcess. _cexit runs and native startup
+	/// is reset to uninitialized only when DidNativeStartup is set, and DidNativeStartup is cleared
+	/// after that, so this step cannot repeat. InitializedNative is cleared last. Always returns 0.
 	/// </summary>
 	internal static unsafe int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		wd = false;
-		if (wj)
+		InitializedPerProcess = false;
+		if (DidNativeStartup)
 		{
 			_cexit();
 			Module1.__native_startup_state = __enative_startup_state.uninitialized;
-			wj = false;
+			DidNativeStartup = false;
 		}
-		wf = false;
+		InitializedNative = false;
 		return 0;
 	}
 
@@ -1518,47 +1522,48 @@ internal partial class Module1
 		// ExitSignaled already 1 and do nothing.
 		if (AppDomainExitEnabled != 0 && Interlocked.Exchange(ref ExitSignaled, 1) == 0)
 		{
-			// The decrement happens before the exit callback, but acd runs only after it, and only
-			// for the caller that brought wg to zero.
-			bool flag = Interlocked.Decrement(ref wg) == 0;
+			// The decrement happens before the exit callback, but ExitLastModule runs only after it, and
+			// only for the caller that brought ModuleCount to zero.
+			bool flag = Interlocked.Decrement(ref ModuleCount) == 0;
 			_app_exit_callback();
 			if (flag)
 			{
-				acd();
+				ExitLastModule();
 			}
 		}
 	}
 
 	/// <summary>
-	/// Undoes the wg increment made by Initialize and runs the exit callback. Any exception raised
-	/// here is combined with the original one through ajr rather than replacing it.
+	/// Undoes the ModuleCount increment made by Initialize and runs the exit callback. Any
+	/// exception raised here is combined with the original one through
+	/// ThrowNestedModuleLoadException rather than replacing it.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
 	internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* RegistrationContext, Exception innerException)
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref wg) == 0;
+			bool flag = Interlocked.Decrement(ref ModuleCount) == 0;
 			RunAppExitCallback();
 			if (flag)
 			{
-				acd();
+				ExitLastModule();
 			}
 		}
 		catch (Exception faultEx)
 		{
-			ajr(innerException, faultEx);
+			ThrowNestedModuleLoadException(innerException, faultEx);
 		}
 		catch
 		{
-			ajr(innerException, null);
+			ThrowNestedModuleLoadException(innerException, null);
 		}
 	}
 
 	/// <summary>
-	/// Sets the generic failure message first, then counts this module in wg, then runs aca. On
-	/// failure, Cleanup runs only if the count was taken, and ajp then reports the stored message
-	/// along with the exception.
+	/// Sets the generic failure message first, then counts this module in ModuleCount, then runs
+	/// RunStartupSteps. On failure, Cleanup runs only if the count was taken, and
+	/// ThrowModuleLoadException then reports the stored message along with the exception.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
 	internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* RegistrationContext)
@@ -1569,7 +1574,7 @@ internal partial class Module1
 		{
 			SetHandleString((gcroot<string>*)RegistrationContext, "The C++ module failed to load.\n");
 			// The increment sits in a finally block inside a constrained region. A thread abort
-			// therefore cannot separate the increment from setting flag, which keeps wg and
+			// therefore cannot separate the increment from setting flag, which keeps ModuleCount and
 			// Cleanup consistent.
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
@@ -1577,10 +1582,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref wg);
+				Interlocked.Increment(ref ModuleCount);
 				flag = true;
 			}
-			aca(RegistrationContext);
+			RunStartupSteps(RegistrationContext);
 		}
 		catch (Exception innerException)
 		{
@@ -1588,7 +1593,7 @@ internal partial class Module1
 			{
 				Cleanup(RegistrationContext, innerException);
 			}
-			ajp(GetHandleString((gcroot<string>*)RegistrationContext), innerException);
+			ThrowModuleLoadException(GetHandleString((gcroot<string>*)RegistrationContext), innerException);
 		}
 		catch
 		{
@@ -1596,7 +1601,7 @@ internal partial class Module1
 			{
 				Cleanup(RegistrationContext, null);
 			}
-			ajp(GetHandleString((gcroot<string>*)RegistrationContext), (Exception)null);
+			ThrowModuleLoadException(GetHandleString((gcroot<string>*)RegistrationContext), (Exception)null);
 		}
 	}
 
@@ -1677,7 +1682,7 @@ internal partial class Module1
 	internal static bool IsLockInitialized()
 	{
 		int result;
-		if (acq() == null)
+		if (GetLockObject() == null)
 		{
 			result = 0;
 		}
@@ -1689,8 +1694,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// On the first use the lock object is created through acp and the nesting count is reset to 0.
-	/// Every call, including the first, then adds one reference.
+	/// On the first use the lock object is created through SetLockObject and the nesting count is
+	/// reset to 0. Every call, including the first, then adds one reference.
 	/// </summary>
 	[DebuggerStepThrough]
 	internal static unsafe void AddLockReference()
@@ -1699,7 +1704,7 @@ internal partial class Module1
 		{
 			object value = new object();
 			GcHandleToken = null;
-			acp(value);
+			SetLockObject(value);
 			NestingCount = 0;
 		}
 		NestingCount = NestingCount + 1;
@@ -1716,7 +1721,7 @@ internal partial class Module1
 		bool result = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Enter(acq());
+			Monitor.Enter(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1733,7 +1738,7 @@ internal partial class Module1
 		bool result = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Exit(acq());
+			Monitor.Exit(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1748,8 +1753,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Every InitializeLock must be matched by one call here. acr runs when the count reaches zero,
-	/// and an extra call drives the count negative.
+	/// Every InitializeLock must be matched by one call here. FreeLockObject runs when the count
+	/// reaches zero, and an extra call drives the count negative.
 	/// </summary>
 	[DebuggerStepThrough]
 	internal static void RemoveLockReference()
@@ -1757,7 +1762,7 @@ internal partial class Module1
 		NestingCount = NestingCount - 1;
 		if (NestingCount == 0)
 		{
-			acr();
+			FreeLockObject();
 		}
 	}
 
@@ -1774,9 +1779,9 @@ internal partial class Module1
 		if (InitializeLock() == flag)
 		{
 			IntPtr block = Marshal.AllocHGlobal(128);
-			wr = (delegate*<void>*)_encode_pointer(block.ToPointer());
-			ws = wr;
-			wq = 32u;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(block.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;

@@ -318,28 +318,28 @@ internal static unsafe class QtCore4
 		return r->m_string == 0 ? "" : Text((QString*)r->m_string).Substring(r->m_position, r->m_size);
 	}
 
-	internal static bool ada(QBasicAtomicInt* p0, int p1)
+	internal static bool AtomicIntEquals(QBasicAtomicInt* p0, int p1)
 	{
 		return Volatile.Read(ref p0->_q_value) == p1;
 	}
 
-	internal static bool adb(QBasicAtomicInt* p0, int p1)
+	internal static bool AtomicIntNotEquals(QBasicAtomicInt* p0, int p1)
 	{
 		return Volatile.Read(ref p0->_q_value) != p1;
 	}
 
-	internal static QBasicAtomicInt* adc(QBasicAtomicInt* p0, int p1)
+	internal static QBasicAtomicInt* AtomicIntAssign(QBasicAtomicInt* p0, int p1)
 	{
 		Volatile.Write(ref p0->_q_value, p1);
 		return p0;
 	}
 
-	internal static bool ade(QBasicAtomicInt* p0)
+	internal static bool AtomicIntRef(QBasicAtomicInt* p0)
 	{
 		return Interlocked.Increment(ref p0->_q_value) != 0;
 	}
 
-	internal static bool adf(QBasicAtomicInt* p0)
+	internal static bool AtomicIntDeref(QBasicAtomicInt* p0)
 	{
 		return Interlocked.Decrement(ref p0->_q_value) != 0;
 	}
@@ -347,7 +347,7 @@ internal static unsafe class QtCore4
 	/// <summary>
 	/// QListData::append(): the slot after the last node, growing the block when it is full.
 	/// </summary>
-	internal static void** adg(QListData* p0)
+	internal static void** AppendListNode(QListData* p0)
 	{
 		QListData.Data* d = (QListData.Data*)p0->d;
 		if (d->end == d->alloc)
@@ -364,7 +364,7 @@ internal static unsafe class QtCore4
 	/// QListData::detach_grow: moves the list to new data with room for p2 more nodes at *p1
 	/// (clamped to the list), and hands back the old data, whose nodes the caller copies.
 	/// </summary>
-	internal static QListData.Data* ain(QListData* p0, int* p1, int p2)
+	internal static QListData.Data* DetachGrowList(QListData* p0, int* p1, int p2)
 	{
 		QListData.Data* x = (QListData.Data*)p0->d;
 		int size = x->end - x->begin;
@@ -375,33 +375,33 @@ internal static unsafe class QtCore4
 		return x;
 	}
 
-	internal static QString* adj(QString* p0, sbyte* p1)
+	internal static QString* InitString(QString* p0, sbyte* p1)
 	{
 		return Init(p0, new string(p1));
 	}
 
-	internal static QString* adj(QString* p0, QString* p1)
+	internal static QString* InitString(QString* p0, QString* p1)
 	{
 		return Init(p0, Text(p1));
 	}
 
-	internal static void adn(QString* p0)
+	internal static void ReleaseString(QString* p0)
 	{
 		msvcr90.Free((void*)p0->d);
 		p0->d = 0;
 	}
 
-	internal static QString* aet(QString* p0, QString* p1)
+	internal static QString* AppendToString(QString* p0, QString* p1)
 	{
 		string text = Text(p0) + Text(p1);
-		adn(p0);
+		ReleaseString(p0);
 		return Init(p0, text);
 	}
 
 	/// <summary>
 	/// QString::toInt: leading and trailing whitespace is ignored; a text that is no number gives 0.
 	/// </summary>
-	internal static int aev(QString* p0, bool* p1, int p2)
+	internal static int StringToInt(QString* p0, bool* p1, int p2)
 	{
 		int value = 0;
 		bool ok = true;
@@ -420,28 +420,28 @@ internal static unsafe class QtCore4
 		return value;
 	}
 
-	internal static QLatin1String* adk(QLatin1String* p0, sbyte* p1)
+	internal static QLatin1String* InitLatin1String(QLatin1String* p0, sbyte* p1)
 	{
 		p0->latin1 = p1;
 		return p0;
 	}
 
-	internal static bool xc(QLatin1String* p0, QStringRef* p1)
+	internal static bool StringEquals(QLatin1String* p0, QStringRef* p1)
 	{
 		return new string(p0->latin1) == Text(p1);
 	}
 
-	internal static bool xc(QString* p0, QStringRef* p1)
+	internal static bool StringEquals(QString* p0, QStringRef* p1)
 	{
 		return Text(p0) == Text(p1);
 	}
 
-	internal static QVectorData* adr(int p0, int p1)
+	internal static QVectorData* AllocateVectorData(int p0, int p1)
 	{
 		return (QVectorData*)msvcr90.Alloc((uint)p0);
 	}
 
-	internal static void adt(QVectorData* p0, int p1)
+	internal static void FreeVectorData(QVectorData* p0, int p1)
 	{
 		msvcr90.Free(p0);
 	}
@@ -456,18 +456,18 @@ internal static unsafe class QtCore4
 		throw new OutOfMemoryException();
 	}
 
-	internal static void aix(QObject* p0, QString* p1)
+	internal static void SetObjectName(QObject* p0, QString* p1)
 	{
 		State(p0).Name = Text(p1);
 	}
 
-	internal static QThread* afs(QThread* p0, QObject* p1)
+	internal static QThread* CreateThread(QThread* p0, QObject* p1)
 	{
 		Construct(p0, p1, "QThread");
 		return p0;
 	}
 
-	internal static void aft(QThread* p0)
+	internal static void DestroyThread(QThread* p0)
 	{
 		Destroy(p0);
 	}
@@ -475,7 +475,7 @@ internal static unsafe class QtCore4
 	/// <summary>
 	/// QThread::start: runs the first entry of the object's vtable on a new thread.
 	/// </summary>
-	internal static void zb(QThread* p0)
+	internal static void StartThread(QThread* p0)
 	{
 		IntPtr run = *(IntPtr*)((int*)p0)[0];
 		IntPtr self = (IntPtr)p0;
@@ -484,12 +484,12 @@ internal static unsafe class QtCore4
 		thread.Start();
 	}
 
-	internal static void aiv(QThread* p0, QThread.Priority p1)
+	internal static void SetThreadPriority(QThread* p0, QThread.Priority p1)
 	{
 		State(p0).Priority = p1;
 	}
 
-	internal static void afw(uint p0)
+	internal static void SleepMilliseconds(uint p0)
 	{
 		Thread.Sleep((int)p0);
 	}
@@ -497,7 +497,7 @@ internal static unsafe class QtCore4
 	/// <summary>
 	/// QCoreApplication::exit: the running exec returns p0, or the next one if none runs yet.
 	/// </summary>
-	internal static void xt(int p0)
+	internal static void ExitApplication(int p0)
 	{
 		lock (Lock)
 		{
@@ -506,13 +506,13 @@ internal static unsafe class QtCore4
 		}
 	}
 
-	internal static QFile* aef(QFile* p0, QString* p1)
+	internal static QFile* CreateFile(QFile* p0, QString* p1)
 	{
 		Construct(p0, null, "QFile").Text = Text(p1);
 		return p0;
 	}
 
-	internal static bool afo(QFile* p0)
+	internal static bool FileExists(QFile* p0)
 	{
 		return File.Exists(State(p0).Text);
 	}
@@ -520,7 +520,7 @@ internal static unsafe class QtCore4
 	/// <summary>
 	/// QFile::open. Qt's ReadOnly, WriteOnly and ReadWrite bits are FileAccess's.
 	/// </summary>
-	internal static bool aeh(QFile* p0, QFlags<QIODevice.OpenModeFlag>* p1)
+	internal static bool OpenFile(QFile* p0, QFlags<QIODevice.OpenModeFlag>* p1)
 	{
 		FileAccess access = (FileAccess)(p1->i & 3);
 		try
@@ -534,15 +534,15 @@ internal static unsafe class QtCore4
 		}
 	}
 
-	internal static void aei(QFile* p0)
+	internal static void CloseFile(QFile* p0)
 	{
 		State(p0).Stream?.Dispose();
 		State(p0).Stream = null;
 	}
 
-	internal static void aeg(QFile* p0)
+	internal static void DestroyFile(QFile* p0)
 	{
-		aei(p0);
+		CloseFile(p0);
 		Destroy(p0);
 	}
 

@@ -181,13 +181,13 @@ internal static unsafe class QtGui4
 		Changed(o);
 	}
 
-	internal static QApplication* afy(QApplication* p0, int* p1, sbyte** p2, int p3)
+	internal static QApplication* CreateApplication(QApplication* p0, int* p1, sbyte** p2, int p3)
 	{
 		QtCore4.Construct(p0, null, "QApplication");
 		return p0;
 	}
 
-	internal static void afz(QApplication* p0)
+	internal static void DestroyApplication(QApplication* p0)
 	{
 		QtCore4.Destroy(p0);
 	}
@@ -195,7 +195,7 @@ internal static unsafe class QtGui4
 	/// <summary>
 	/// QApplication::exec: waits until QCoreApplication::exit is asked for, and returns its code.
 	/// </summary>
-	internal static int aga()
+	internal static int ExecApplication()
 	{
 		lock (QtCore4.Lock)
 		{
@@ -209,12 +209,12 @@ internal static unsafe class QtGui4
 		}
 	}
 
-	internal static void afx(QWidget* p0)
+	internal static void ShowWidget(QWidget* p0)
 	{
-		adw(p0, true);
+		SetWidgetVisible(p0, true);
 	}
 
-	internal static void adw(QWidget* p0, bool p1)
+	internal static void SetWidgetVisible(QWidget* p0, bool p1)
 	{
 		QtCore4.State(p0).Visible = p1;
 		if (p1 && QtCore4.Parent((IntPtr)p0) == IntPtr.Zero)
@@ -223,13 +223,13 @@ internal static unsafe class QtGui4
 		}
 	}
 
-	internal static QMainWindow* agp(QMainWindow* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
+	internal static QMainWindow* CreateMainWindow(QMainWindow* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
 	{
 		Widget(p0, p1, "QMainWindow");
 		return p0;
 	}
 
-	internal static void agq(QMainWindow* p0)
+	internal static void DestroyMainWindow(QMainWindow* p0)
 	{
 		QtCore4.Destroy(p0);
 	}
@@ -237,45 +237,45 @@ internal static unsafe class QtGui4
 	/// <summary>
 	/// QMainWindow::setCentralWidget: the window becomes the widget's parent.
 	/// </summary>
-	internal static void agt(QMainWindow* p0, QWidget* p1)
+	internal static void SetCentralWidget(QMainWindow* p0, QWidget* p1)
 	{
 		((int*)((int*)p1)[1])[2] = (int)p0;
 	}
 
-	internal static QWidget* ahb(QWidget* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
+	internal static QWidget* CreateWidget(QWidget* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
 	{
 		Widget(p0, p1, "QWidget");
 		return p0;
 	}
 
-	internal static QLabel* agu(QLabel* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
+	internal static QLabel* CreateLabel(QLabel* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
 	{
 		Widget(p0, p1, "QLabel");
 		return p0;
 	}
 
-	internal static void agw(QLabel* p0, QFlags<Qt.AlignmentFlag>* p1)
+	internal static void SetLabelAlignment(QLabel* p0, QFlags<Qt.AlignmentFlag>* p1)
 	{
 		QtCore4.State(p0).Alignment = p1->i;
 	}
 
-	internal static void adv(QLabel* p0, QString* p1)
+	internal static void SetLabelText(QLabel* p0, QString* p1)
 	{
 		SetText(p0, p1);
 	}
 
-	internal static QTextEdit* aiy(QTextEdit* p0, QWidget* p1)
+	internal static QTextEdit* CreateTextEdit(QTextEdit* p0, QWidget* p1)
 	{
 		Widget(p0, p1, "QTextEdit");
 		return p0;
 	}
 
-	internal static QString* afm(QTextEdit* p0, QString* p1)
+	internal static QString* GetPlainText(QTextEdit* p0, QString* p1)
 	{
 		return QtCore4.Init(p1, QtCore4.State(p0).Text);
 	}
 
-	internal static void aja(QTextEdit* p0, QString* p1)
+	internal static void SetPlainText(QTextEdit* p0, QString* p1)
 	{
 		SetText(p0, p1);
 	}

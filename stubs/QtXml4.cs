@@ -58,7 +58,7 @@ internal static unsafe class QtXml4
 		return r;
 	}
 
-	internal static QXmlStreamReader* adx(QXmlStreamReader* p0, QIODevice* p1)
+	internal static QXmlStreamReader* CreateXmlReader(QXmlStreamReader* p0, QIODevice* p1)
 	{
 		lock (Readers)
 		{
@@ -67,13 +67,13 @@ internal static unsafe class QtXml4
 		return p0;
 	}
 
-	internal static void ady(QXmlStreamReader* p0)
+	internal static void DestroyXmlReader(QXmlStreamReader* p0)
 	{
 		lock (Readers)
 		{
 			Reader reader = Readers[(IntPtr)p0];
 			reader.Xml.Dispose();
-			QtCore4.adn(reader.Name);
+			QtCore4.ReleaseString(reader.Name);
 			msvcr90.Free(reader.Name);
 			Readers.Remove((IntPtr)p0);
 		}
@@ -87,17 +87,17 @@ internal static unsafe class QtXml4
 		}
 	}
 
-	internal static bool adp(QXmlStreamReader* p0)
+	internal static bool XmlAtEnd(QXmlStreamReader* p0)
 	{
-		return Get(p0).Token == QXmlStreamReader.TokenType.EndDocument || aea(p0);
+		return Get(p0).Token == QXmlStreamReader.TokenType.EndDocument || XmlHasError(p0);
 	}
 
-	internal static bool aea(QXmlStreamReader* p0)
+	internal static bool XmlHasError(QXmlStreamReader* p0)
 	{
 		return Get(p0).Token == QXmlStreamReader.TokenType.Invalid;
 	}
 
-	internal static QXmlStreamReader.TokenType aeb(QXmlStreamReader* p0)
+	internal static QXmlStreamReader.TokenType XmlReadNext(QXmlStreamReader* p0)
 	{
 		Reader reader = Get(p0);
 		try
@@ -129,12 +129,12 @@ internal static unsafe class QtXml4
 		{
 			reader.Token = QXmlStreamReader.TokenType.Invalid;
 		}
-		QtCore4.adn(reader.Name);
+		QtCore4.ReleaseString(reader.Name);
 		QtCore4.Init(reader.Name, reader.Token == QXmlStreamReader.TokenType.StartElement || reader.Token == QXmlStreamReader.TokenType.EndElement ? reader.Xml.Name : "");
 		return reader.Token;
 	}
 
-	internal static QStringRef* aee(QXmlStreamReader* p0, QStringRef* p1)
+	internal static QStringRef* XmlName(QXmlStreamReader* p0, QStringRef* p1)
 	{
 		return Ref(p1, Get(p0).Name);
 	}
@@ -143,7 +143,7 @@ internal static unsafe class QtXml4
 	/// readElementText: the text up to the current element's end, where the reader then stands. On
 	/// an error the text read so far is handed back, and the reader has the error.
 	/// </summary>
-	internal static QString* aed(QXmlStreamReader* p0, QString* p1)
+	internal static QString* XmlReadElementText(QXmlStreamReader* p0, QString* p1)
 	{
 		Reader reader = Get(p0);
 		string text = "";
@@ -166,7 +166,7 @@ internal static unsafe class QtXml4
 		return QtCore4.Init(p1, text);
 	}
 
-	internal static QXmlStreamAttributes* aec(QXmlStreamReader* p0, QXmlStreamAttributes* p1)
+	internal static QXmlStreamAttributes* XmlAttributes(QXmlStreamReader* p0, QXmlStreamAttributes* p1)
 	{
 		Reader reader = Get(p0);
 		Dictionary<string, IntPtr> values = new Dictionary<string, IntPtr>();
@@ -186,7 +186,7 @@ internal static unsafe class QtXml4
 		return p1;
 	}
 
-	internal static QStringRef* aez(QXmlStreamAttributes* p0, QStringRef* p1, QString* p2)
+	internal static QStringRef* XmlAttributeValue(QXmlStreamAttributes* p0, QStringRef* p1, QString* p2)
 	{
 		lock (Attributes)
 		{
@@ -195,13 +195,13 @@ internal static unsafe class QtXml4
 		}
 	}
 
-	internal static void adq(QXmlStreamAttributes* p0)
+	internal static void DestroyXmlAttributes(QXmlStreamAttributes* p0)
 	{
 		lock (Attributes)
 		{
 			foreach (IntPtr value in Attributes[(IntPtr)p0].Values)
 			{
-				QtCore4.adn((QString*)value);
+				QtCore4.ReleaseString((QString*)value);
 				msvcr90.Free((void*)value);
 			}
 			Attributes.Remove((IntPtr)p0);

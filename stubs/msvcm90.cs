@@ -17,17 +17,17 @@ internal sealed class ModuleLoadException : Exception
 
 internal static class msvcm90
 {
-	internal static void ajp(string p0, Exception p1)
+	internal static void ThrowModuleLoadException(string p0, Exception p1)
 	{
 		throw new ModuleLoadException(p0, p1);
 	}
 
-	internal static void ajr(Exception p0, Exception p1)
+	internal static void ThrowNestedModuleLoadException(Exception p0, Exception p1)
 	{
 		throw new ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", p0) { NestedException = p1 };
 	}
 
-	internal static void ajs(EventHandler p0)
+	internal static void RegisterModuleUninitializer(EventHandler p0)
 	{
 		AppDomain.CurrentDomain.ProcessExit += p0;
 		AppDomain.CurrentDomain.DomainUnload += p0;

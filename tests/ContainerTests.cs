@@ -8,7 +8,7 @@ public unsafe class ContainerTests
 		v.d = Module1.NewVectorData(&v, items.Length, items.Length);
 		for (int i = 0; i < items.Length; i++)
 		{
-			Module1.adj(Module1.VectorAt(&v, i), Module1.CString(items[i]));
+			Module1.InitString(Module1.VectorAt(&v, i), Module1.CString(items[i]));
 		}
 		return v;
 	}
@@ -20,13 +20,13 @@ public unsafe class ContainerTests
 		Assert.Equal(20 + 9 * 4, msvcr90.BlockSize(Module1.AllocateVector(&v, 10)));
 		QVector<QString> a = NewVector("A", "B");
 		QVector<QString> b = a;
-		Module1.ade((QBasicAtomicInt*)a.d);
+		Module1.AtomicIntRef((QBasicAtomicInt*)a.d);
 		QString* element = Module1.VectorElementAt(&b, 1);
 		Assert.NotEqual(a.d, b.d);
 		Assert.Equal(1, *(int*)a.d);
 		Assert.Equal("B", QtCore4.Text(element));
 		QVector<QString> c = a;
-		Module1.ade((QBasicAtomicInt*)a.d);
+		Module1.AtomicIntRef((QBasicAtomicInt*)a.d);
 		Module1.ReleaseVector(&c);
 		Assert.Equal("A", QtCore4.Text(Module1.VectorAt(&a, 0)));
 		Module1.ReleaseVector(&b);
@@ -44,15 +44,15 @@ public unsafe class ContainerTests
 		QString text;
 		foreach (string item in new[] { "one", "two", "three", "four", "five" })
 		{
-			Module1.adj(&text, Module1.CString(item));
+			Module1.InitString(&text, Module1.CString(item));
 			Module1.AppendString(&list, &text);
-			Module1.adn(&text);
+			Module1.ReleaseString(&text);
 		}
 		QStringList copy = list;
-		Module1.ade((QBasicAtomicInt*)list.d);
-		Module1.adj(&text, Module1.CString("six"));
+		Module1.AtomicIntRef((QBasicAtomicInt*)list.d);
+		Module1.InitString(&text, Module1.CString("six"));
 		Module1.AppendString(&copy, &text);
-		Module1.adn(&text);
+		Module1.ReleaseString(&text);
 		QListData.Data* d = (QListData.Data*)list.d;
 		QListData.Data* e = (QListData.Data*)copy.d;
 		Assert.Equal(5, d->end - d->begin);
@@ -68,18 +68,18 @@ public unsafe class ContainerTests
 	[Fact]
 	public void StringRefEqualsComparesInEachForm()
 	{
-		QString* text = Module1.adj((QString*)Module1.@new(4u), Module1.CString("a setting"));
+		QString* text = Module1.InitString((QString*)Module1.@new(4u), Module1.CString("a setting"));
 		QStringRef r = new QStringRef { m_string = (int)text, m_position = 2, m_size = 7 };
 		QString s;
 		QLatin1String l;
-		Assert.True(Module1.StringRefEquals(&r, Module1.adj(&s, Module1.CString("setting"))));
-		Assert.True(Module1.StringRefEquals(&r, Module1.adk(&l, Module1.CString("setting"))));
+		Assert.True(Module1.StringRefEquals(&r, Module1.InitString(&s, Module1.CString("setting"))));
+		Assert.True(Module1.StringRefEquals(&r, Module1.InitLatin1String(&l, Module1.CString("setting"))));
 		Assert.True(Module1.StringRefEquals(&r, Module1.CString("setting")));
-		Module1.adn(&s);
-		Assert.False(Module1.StringRefEquals(&r, Module1.adj(&s, Module1.CString("settings"))));
-		Assert.False(Module1.StringRefEquals(&r, Module1.adk(&l, Module1.CString("a setting"))));
+		Module1.ReleaseString(&s);
+		Assert.False(Module1.StringRefEquals(&r, Module1.InitString(&s, Module1.CString("settings"))));
+		Assert.False(Module1.StringRefEquals(&r, Module1.InitLatin1String(&l, Module1.CString("a setting"))));
 		Assert.False(Module1.StringRefEquals(&r, Module1.CString("settin")));
-		Module1.adn(&s);
+		Module1.ReleaseString(&s);
 	}
 
 	[Fact]

@@ -10,16 +10,16 @@ public class StartupTests
 	[Fact]
 	public void StartUpRanEveryStep()
 	{
-		Assert.True(Module1.wd);
+		Assert.True(Module1.InitializedPerProcess);
 		Assert.False(Module1.NeedsInitialization());
 		Assert.Equal(__enative_startup_state.initialized, Module1.__native_startup_state);
 		Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.DefaultDomainState);
 		Assert.Equal(CrtImplementationDetails.Progress.State.Completed, Module1.RegistrationState);
-		Assert.Equal(32u, Module1.wq);
+		Assert.Equal(32u, Module1.__exit_list_size);
 		Assert.Equal(32u, Module1.__exit_list_size_app_domain);
 		Assert.True(Module1.IsLockInitialized());
 		Assert.Equal(2, Module1.NestingCount);
-		Assert.Equal(1, Module1.vf);
+		Assert.Equal(1, Module1.qInitResources_mindkeyboard__init_variable__);
 		Assert.Single(QtCore4.Resources);
 		Assert.Equal(1, Module1.AppDomainExitEnabled);
 	}
@@ -45,6 +45,6 @@ public class StartupTests
 		int registered = QtCore4.Resources.Count;
 		Module1.DomainUnload(null, EventArgs.Empty);
 		Module1.DomainUnload(null, EventArgs.Empty);
-		AppDomain.CurrentDomain.SetData("result", string.Join(" ", registered, QtCore4.Resources.Count, Module1.wg, Module1.NestingCount, Module1.IsLockInitialized(), Module1.__native_startup_state, Module1.UnloadState, Module1.ShutdownState, Module1.ExitRequested));
+		AppDomain.CurrentDomain.SetData("result", string.Join(" ", registered, QtCore4.Resources.Count, Module1.ModuleCount, Module1.NestingCount, Module1.IsLockInitialized(), Module1.__native_startup_state, Module1.UnloadState, Module1.ShutdownState, Module1.ExitRequested));
 	}
 }
