@@ -318,137 +318,137 @@ internal static unsafe class QtCore4
 		return r->m_string == 0 ? "" : Text((QString*)r->m_string).Substring(r->m_position, r->m_size);
 	}
 
-	internal static bool AtomicIntEquals(QBasicAtomicInt* p0, int p1)
+	internal static bool AtomicIntEquals(QBasicAtomicInt* atomic, int value)
 	{
-		return Volatile.Read(ref p0->_q_value) == p1;
+		return Volatile.Read(ref atomic->_q_value) == value;
 	}
 
-	internal static bool AtomicIntNotEquals(QBasicAtomicInt* p0, int p1)
+	internal static bool AtomicIntNotEquals(QBasicAtomicInt* atomic, int value)
 	{
-		return Volatile.Read(ref p0->_q_value) != p1;
+		return Volatile.Read(ref atomic->_q_value) != value;
 	}
 
-	internal static QBasicAtomicInt* AtomicIntAssign(QBasicAtomicInt* p0, int p1)
+	internal static QBasicAtomicInt* AtomicIntAssign(QBasicAtomicInt* atomic, int value)
 	{
-		Volatile.Write(ref p0->_q_value, p1);
-		return p0;
+		Volatile.Write(ref atomic->_q_value, value);
+		return atomic;
 	}
 
-	internal static bool AtomicIntRef(QBasicAtomicInt* p0)
+	internal static bool AtomicIntRef(QBasicAtomicInt* atomic)
 	{
-		return Interlocked.Increment(ref p0->_q_value) != 0;
+		return Interlocked.Increment(ref atomic->_q_value) != 0;
 	}
 
-	internal static bool AtomicIntDeref(QBasicAtomicInt* p0)
+	internal static bool AtomicIntDeref(QBasicAtomicInt* atomic)
 	{
-		return Interlocked.Decrement(ref p0->_q_value) != 0;
+		return Interlocked.Decrement(ref atomic->_q_value) != 0;
 	}
 
 	/// <summary>
 	/// QListData::append(): the slot after the last node, growing the block when it is full.
 	/// </summary>
-	internal static void** AppendListNode(QListData* p0)
+	internal static void** AppendListNode(QListData* list)
 	{
-		QListData.Data* d = (QListData.Data*)p0->d;
+		QListData.Data* d = (QListData.Data*)list->d;
 		if (d->end == d->alloc)
 		{
 			int alloc = Math.Max(4, d->alloc * 2);
 			d = (QListData.Data*)msvcr90.Realloc(d, (uint)(20 + alloc * 4));
 			d->alloc = alloc;
-			p0->d = (int)d;
+			list->d = (int)d;
 		}
 		return (void**)((byte*)d + 20 + d->end++ * 4);
 	}
 
 	/// <summary>
-	/// QListData::detach_grow: moves the list to new data with room for p2 more nodes at *p1
+	/// QListData::detach_grow: moves the list to new data with room for count more nodes at *index
 	/// (clamped to the list), and hands back the old data, whose nodes the caller copies.
 	/// </summary>
-	internal static QListData.Data* DetachGrowList(QListData* p0, int* p1, int p2)
+	internal static QListData.Data* DetachGrowList(QListData* list, int* index, int count)
 	{
-		QListData.Data* x = (QListData.Data*)p0->d;
+		QListData.Data* x = (QListData.Data*)list->d;
 		int size = x->end - x->begin;
-		*p1 = Math.Max(0, Math.Min(*p1, size));
-		QListData.Data* t = QListData.NewData(size + p2);
-		t->end = size + p2;
-		p0->d = (int)t;
+		*index = Math.Max(0, Math.Min(*index, size));
+		QListData.Data* t = QListData.NewData(size + count);
+		t->end = size + count;
+		list->d = (int)t;
 		return x;
 	}
 
-	internal static QString* InitString(QString* p0, sbyte* p1)
+	internal static QString* InitString(QString* s, sbyte* text)
 	{
-		return Init(p0, new string(p1));
+		return Init(s, new string(text));
 	}
 
-	internal static QString* InitString(QString* p0, QString* p1)
+	internal static QString* InitString(QString* s, QString* text)
 	{
-		return Init(p0, Text(p1));
+		return Init(s, Text(text));
 	}
 
-	internal static void ReleaseString(QString* p0)
+	internal static void ReleaseString(QString* s)
 	{
-		msvcr90.Free((void*)p0->d);
-		p0->d = 0;
+		msvcr90.Free((void*)s->d);
+		s->d = 0;
 	}
 
-	internal static QString* AppendToString(QString* p0, QString* p1)
+	internal static QString* AppendToString(QString* s, QString* other)
 	{
-		string text = Text(p0) + Text(p1);
-		ReleaseString(p0);
-		return Init(p0, text);
+		string text = Text(s) + Text(other);
+		ReleaseString(s);
+		return Init(s, text);
 	}
 
 	/// <summary>
 	/// QString::toInt: leading and trailing whitespace is ignored; a text that is no number gives 0.
 	/// </summary>
-	internal static int StringToInt(QString* p0, bool* p1, int p2)
+	internal static int StringToInt(QString* s, bool* isOk, int numberBase)
 	{
 		int value = 0;
 		bool ok = true;
 		try
 		{
-			value = Convert.ToInt32(Text(p0).Trim(), p2);
+			value = Convert.ToInt32(Text(s).Trim(), numberBase);
 		}
 		catch (Exception)
 		{
 			ok = false;
 		}
-		if (p1 != null)
+		if (isOk != null)
 		{
-			*p1 = ok;
+			*isOk = ok;
 		}
 		return value;
 	}
 
-	internal static QLatin1String* InitLatin1String(QLatin1String* p0, sbyte* p1)
+	internal static QLatin1String* InitLatin1String(QLatin1String* s, sbyte* text)
 	{
-		p0->latin1 = p1;
-		return p0;
+		s->latin1 = text;
+		return s;
 	}
 
-	internal static bool StringEquals(QLatin1String* p0, QStringRef* p1)
+	internal static bool StringEquals(QLatin1String* s, QStringRef* reference)
 	{
-		return new string(p0->latin1) == Text(p1);
+		return new string(s->latin1) == Text(reference);
 	}
 
-	internal static bool StringEquals(QString* p0, QStringRef* p1)
+	internal static bool StringEquals(QString* s, QStringRef* reference)
 	{
-		return Text(p0) == Text(p1);
+		return Text(s) == Text(reference);
 	}
 
-	internal static QVectorData* AllocateVectorData(int p0, int p1)
+	internal static QVectorData* AllocateVectorData(int size, int alignment)
 	{
-		return (QVectorData*)msvcr90.Alloc((uint)p0);
+		return (QVectorData*)msvcr90.Alloc((uint)size);
 	}
 
-	internal static void FreeVectorData(QVectorData* p0, int p1)
+	internal static void FreeVectorData(QVectorData* x, int alignment)
 	{
-		msvcr90.Free(p0);
+		msvcr90.Free(x);
 	}
 
-	internal static void qFree(void* p0)
+	internal static void qFree(void* ptr)
 	{
-		msvcr90.Free(p0);
+		msvcr90.Free(ptr);
 	}
 
 	internal static void qBadAlloc()
@@ -456,76 +456,76 @@ internal static unsafe class QtCore4
 		throw new OutOfMemoryException();
 	}
 
-	internal static void SetObjectName(QObject* p0, QString* p1)
+	internal static void SetObjectName(QObject* o, QString* name)
 	{
-		State(p0).Name = Text(p1);
+		State(o).Name = Text(name);
 	}
 
-	internal static QThread* CreateThread(QThread* p0, QObject* p1)
+	internal static QThread* CreateThread(QThread* thread, QObject* parent)
 	{
-		Construct(p0, p1, "QThread");
-		return p0;
+		Construct(thread, parent, "QThread");
+		return thread;
 	}
 
-	internal static void DestroyThread(QThread* p0)
+	internal static void DestroyThread(QThread* thread)
 	{
-		Destroy(p0);
+		Destroy(thread);
 	}
 
 	/// <summary>
 	/// QThread::start: runs the first entry of the object's vtable on a new thread.
 	/// </summary>
-	internal static void StartThread(QThread* p0)
+	internal static void StartThread(QThread* threadObject)
 	{
-		IntPtr run = *(IntPtr*)((int*)p0)[0];
-		IntPtr self = (IntPtr)p0;
+		IntPtr run = *(IntPtr*)((int*)threadObject)[0];
+		IntPtr self = (IntPtr)threadObject;
 		Thread thread = new Thread(() => ((delegate*<QThread*, void>)run)((QThread*)self)) { IsBackground = true };
-		State(p0).Thread = thread;
+		State(threadObject).Thread = thread;
 		thread.Start();
 	}
 
-	internal static void SetThreadPriority(QThread* p0, QThread.Priority p1)
+	internal static void SetThreadPriority(QThread* thread, QThread.Priority priority)
 	{
-		State(p0).Priority = p1;
+		State(thread).Priority = priority;
 	}
 
-	internal static void SleepMilliseconds(uint p0)
+	internal static void SleepMilliseconds(uint msecs)
 	{
-		Thread.Sleep((int)p0);
+		Thread.Sleep((int)msecs);
 	}
 
 	/// <summary>
-	/// QCoreApplication::exit: the running exec returns p0, or the next one if none runs yet.
+	/// QCoreApplication::exit: the running exec returns returnCode, or the next one if none runs yet.
 	/// </summary>
-	internal static void ExitApplication(int p0)
+	internal static void ExitApplication(int returnCode)
 	{
 		lock (Lock)
 		{
-			ExitCode = p0;
+			ExitCode = returnCode;
 			Monitor.PulseAll(Lock);
 		}
 	}
 
-	internal static QFile* CreateFile(QFile* p0, QString* p1)
+	internal static QFile* CreateFile(QFile* file, QString* name)
 	{
-		Construct(p0, null, "QFile").Text = Text(p1);
-		return p0;
+		Construct(file, null, "QFile").Text = Text(name);
+		return file;
 	}
 
-	internal static bool FileExists(QFile* p0)
+	internal static bool FileExists(QFile* file)
 	{
-		return File.Exists(State(p0).Text);
+		return File.Exists(State(file).Text);
 	}
 
 	/// <summary>
 	/// QFile::open. Qt's ReadOnly, WriteOnly and ReadWrite bits are FileAccess's.
 	/// </summary>
-	internal static bool OpenFile(QFile* p0, QFlags<QIODevice.OpenModeFlag>* p1)
+	internal static bool OpenFile(QFile* file, QFlags<QIODevice.OpenModeFlag>* mode)
 	{
-		FileAccess access = (FileAccess)(p1->i & 3);
+		FileAccess access = (FileAccess)(mode->i & 3);
 		try
 		{
-			State(p0).Stream = new FileStream(State(p0).Text, access == FileAccess.Read ? FileMode.Open : FileMode.OpenOrCreate, access);
+			State(file).Stream = new FileStream(State(file).Text, access == FileAccess.Read ? FileMode.Open : FileMode.OpenOrCreate, access);
 			return true;
 		}
 		catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
@@ -534,36 +534,36 @@ internal static unsafe class QtCore4
 		}
 	}
 
-	internal static void CloseFile(QFile* p0)
+	internal static void CloseFile(QFile* file)
 	{
-		State(p0).Stream?.Dispose();
-		State(p0).Stream = null;
+		State(file).Stream?.Dispose();
+		State(file).Stream = null;
 	}
 
-	internal static void DestroyFile(QFile* p0)
+	internal static void DestroyFile(QFile* file)
 	{
-		CloseFile(p0);
-		Destroy(p0);
+		CloseFile(file);
+		Destroy(file);
 	}
 
-	internal static bool qRegisterResourceData(int p0, byte* p1, byte* p2, byte* p3)
+	internal static bool qRegisterResourceData(int version, byte* tree, byte* names, byte* data)
 	{
-		if (p0 > 0x01)
+		if (version > 0x01)
 		{
 			return false;
 		}
 		lock (Resources)
 		{
-			Resources.Add((IntPtr)p1);
+			Resources.Add((IntPtr)tree);
 		}
 		return true;
 	}
 
-	internal static bool qUnregisterResourceData(int p0, byte* p1, byte* p2, byte* p3)
+	internal static bool qUnregisterResourceData(int version, byte* tree, byte* names, byte* data)
 	{
 		lock (Resources)
 		{
-			return p0 <= 0x01 && Resources.Remove((IntPtr)p1);
+			return version <= 0x01 && Resources.Remove((IntPtr)tree);
 		}
 	}
 }

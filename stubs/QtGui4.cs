@@ -181,15 +181,15 @@ internal static unsafe class QtGui4
 		Changed(o);
 	}
 
-	internal static QApplication* CreateApplication(QApplication* p0, int* p1, sbyte** p2, int p3)
+	internal static QApplication* CreateApplication(QApplication* application, int* argc, sbyte** argv, int version)
 	{
-		QtCore4.Construct(p0, null, "QApplication");
-		return p0;
+		QtCore4.Construct(application, null, "QApplication");
+		return application;
 	}
 
-	internal static void DestroyApplication(QApplication* p0)
+	internal static void DestroyApplication(QApplication* application)
 	{
-		QtCore4.Destroy(p0);
+		QtCore4.Destroy(application);
 	}
 
 	/// <summary>
@@ -209,74 +209,74 @@ internal static unsafe class QtGui4
 		}
 	}
 
-	internal static void ShowWidget(QWidget* p0)
+	internal static void ShowWidget(QWidget* widget)
 	{
-		SetWidgetVisible(p0, true);
+		SetWidgetVisible(widget, true);
 	}
 
-	internal static void SetWidgetVisible(QWidget* p0, bool p1)
+	internal static void SetWidgetVisible(QWidget* widget, bool visible)
 	{
-		QtCore4.State(p0).Visible = p1;
-		if (p1 && QtCore4.Parent((IntPtr)p0) == IntPtr.Zero)
+		QtCore4.State(widget).Visible = visible;
+		if (visible && QtCore4.Parent((IntPtr)widget) == IntPtr.Zero)
 		{
-			Changed(p0);
+			Changed(widget);
 		}
 	}
 
-	internal static QMainWindow* CreateMainWindow(QMainWindow* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
+	internal static QMainWindow* CreateMainWindow(QMainWindow* window, QWidget* parent, QFlags<Qt.WindowType>* flags)
 	{
-		Widget(p0, p1, "QMainWindow");
-		return p0;
+		Widget(window, parent, "QMainWindow");
+		return window;
 	}
 
-	internal static void DestroyMainWindow(QMainWindow* p0)
+	internal static void DestroyMainWindow(QMainWindow* window)
 	{
-		QtCore4.Destroy(p0);
+		QtCore4.Destroy(window);
 	}
 
 	/// <summary>
 	/// QMainWindow::setCentralWidget: the window becomes the widget's parent.
 	/// </summary>
-	internal static void SetCentralWidget(QMainWindow* p0, QWidget* p1)
+	internal static void SetCentralWidget(QMainWindow* window, QWidget* widget)
 	{
-		((int*)((int*)p1)[1])[2] = (int)p0;
+		((int*)((int*)widget)[1])[2] = (int)window;
 	}
 
-	internal static QWidget* CreateWidget(QWidget* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
+	internal static QWidget* CreateWidget(QWidget* widget, QWidget* parent, QFlags<Qt.WindowType>* flags)
 	{
-		Widget(p0, p1, "QWidget");
-		return p0;
+		Widget(widget, parent, "QWidget");
+		return widget;
 	}
 
-	internal static QLabel* CreateLabel(QLabel* p0, QWidget* p1, QFlags<Qt.WindowType>* p2)
+	internal static QLabel* CreateLabel(QLabel* label, QWidget* parent, QFlags<Qt.WindowType>* flags)
 	{
-		Widget(p0, p1, "QLabel");
-		return p0;
+		Widget(label, parent, "QLabel");
+		return label;
 	}
 
-	internal static void SetLabelAlignment(QLabel* p0, QFlags<Qt.AlignmentFlag>* p1)
+	internal static void SetLabelAlignment(QLabel* label, QFlags<Qt.AlignmentFlag>* alignment)
 	{
-		QtCore4.State(p0).Alignment = p1->i;
+		QtCore4.State(label).Alignment = alignment->i;
 	}
 
-	internal static void SetLabelText(QLabel* p0, QString* p1)
+	internal static void SetLabelText(QLabel* label, QString* text)
 	{
-		SetText(p0, p1);
+		SetText(label, text);
 	}
 
-	internal static QTextEdit* CreateTextEdit(QTextEdit* p0, QWidget* p1)
+	internal static QTextEdit* CreateTextEdit(QTextEdit* textEdit, QWidget* parent)
 	{
-		Widget(p0, p1, "QTextEdit");
-		return p0;
+		Widget(textEdit, parent, "QTextEdit");
+		return textEdit;
 	}
 
-	internal static QString* GetPlainText(QTextEdit* p0, QString* p1)
+	internal static QString* GetPlainText(QTextEdit* textEdit, QString* text)
 	{
-		return QtCore4.Init(p1, QtCore4.State(p0).Text);
+		return QtCore4.Init(text, QtCore4.State(textEdit).Text);
 	}
 
-	internal static void SetPlainText(QTextEdit* p0, QString* p1)
+	internal static void SetPlainText(QTextEdit* textEdit, QString* text)
 	{
-		SetText(p0, p1);
+		SetText(textEdit, text);
 	}
 }

@@ -58,24 +58,24 @@ internal static unsafe class QtXml4
 		return r;
 	}
 
-	internal static QXmlStreamReader* CreateXmlReader(QXmlStreamReader* p0, QIODevice* p1)
+	internal static QXmlStreamReader* CreateXmlReader(QXmlStreamReader* streamReader, QIODevice* device)
 	{
 		lock (Readers)
 		{
-			Readers[(IntPtr)p0] = new Reader { Xml = XmlReader.Create(QtCore4.State(p1).Stream), Name = QtCore4.Init((QString*)msvcr90.Alloc(4), "") };
+			Readers[(IntPtr)streamReader] = new Reader { Xml = XmlReader.Create(QtCore4.State(device).Stream), Name = QtCore4.Init((QString*)msvcr90.Alloc(4), "") };
 		}
-		return p0;
+		return streamReader;
 	}
 
-	internal static void DestroyXmlReader(QXmlStreamReader* p0)
+	internal static void DestroyXmlReader(QXmlStreamReader* streamReader)
 	{
 		lock (Readers)
 		{
-			Reader reader = Readers[(IntPtr)p0];
+			Reader reader = Readers[(IntPtr)streamReader];
 			reader.Xml.Dispose();
 			QtCore4.ReleaseString(reader.Name);
 			msvcr90.Free(reader.Name);
-			Readers.Remove((IntPtr)p0);
+			Readers.Remove((IntPtr)streamReader);
 		}
 	}
 
@@ -87,19 +87,19 @@ internal static unsafe class QtXml4
 		}
 	}
 
-	internal static bool XmlAtEnd(QXmlStreamReader* p0)
+	internal static bool XmlAtEnd(QXmlStreamReader* streamReader)
 	{
-		return Get(p0).Token == QXmlStreamReader.TokenType.EndDocument || XmlHasError(p0);
+		return Get(streamReader).Token == QXmlStreamReader.TokenType.EndDocument || XmlHasError(streamReader);
 	}
 
-	internal static bool XmlHasError(QXmlStreamReader* p0)
+	internal static bool XmlHasError(QXmlStreamReader* streamReader)
 	{
-		return Get(p0).Token == QXmlStreamReader.TokenType.Invalid;
+		return Get(streamReader).Token == QXmlStreamReader.TokenType.Invalid;
 	}
 
-	internal static QXmlStreamReader.TokenType XmlReadNext(QXmlStreamReader* p0)
+	internal static QXmlStreamReader.TokenType XmlReadNext(QXmlStreamReader* streamReader)
 	{
-		Reader reader = Get(p0);
+		Reader reader = Get(streamReader);
 		try
 		{
 			if (!reader.Xml.Read())
@@ -134,18 +134,18 @@ internal static unsafe class QtXml4
 		return reader.Token;
 	}
 
-	internal static QStringRef* XmlName(QXmlStreamReader* p0, QStringRef* p1)
+	internal static QStringRef* XmlName(QXmlStreamReader* streamReader, QStringRef* name)
 	{
-		return Ref(p1, Get(p0).Name);
+		return Ref(name, Get(streamReader).Name);
 	}
 
 	/// <summary>
 	/// readElementText: the text up to the current element's end, where the reader then stands. On
 	/// an error the text read so far is handed back, and the reader has the error.
 	/// </summary>
-	internal static QString* XmlReadElementText(QXmlStreamReader* p0, QString* p1)
+	internal static QString* XmlReadElementText(QXmlStreamReader* streamReader, QString* result)
 	{
-		Reader reader = Get(p0);
+		Reader reader = Get(streamReader);
 		string text = "";
 		QXmlStreamReader.TokenType token = QXmlStreamReader.TokenType.EndElement;
 		if (reader.Token == QXmlStreamReader.TokenType.StartElement && !reader.Xml.IsEmptyElement)
@@ -163,12 +163,12 @@ internal static unsafe class QtXml4
 			}
 		}
 		reader.Token = token;
-		return QtCore4.Init(p1, text);
+		return QtCore4.Init(result, text);
 	}
 
-	internal static QXmlStreamAttributes* XmlAttributes(QXmlStreamReader* p0, QXmlStreamAttributes* p1)
+	internal static QXmlStreamAttributes* XmlAttributes(QXmlStreamReader* streamReader, QXmlStreamAttributes* attributes)
 	{
-		Reader reader = Get(p0);
+		Reader reader = Get(streamReader);
 		Dictionary<string, IntPtr> values = new Dictionary<string, IntPtr>();
 		if (reader.Token == QXmlStreamReader.TokenType.StartElement && reader.Xml.MoveToFirstAttribute())
 		{
@@ -181,30 +181,30 @@ internal static unsafe class QtXml4
 		}
 		lock (Attributes)
 		{
-			Attributes[(IntPtr)p1] = values;
+			Attributes[(IntPtr)attributes] = values;
 		}
-		return p1;
+		return attributes;
 	}
 
-	internal static QStringRef* XmlAttributeValue(QXmlStreamAttributes* p0, QStringRef* p1, QString* p2)
+	internal static QStringRef* XmlAttributeValue(QXmlStreamAttributes* attributes, QStringRef* result, QString* qualifiedName)
 	{
 		lock (Attributes)
 		{
-			Attributes[(IntPtr)p0].TryGetValue(QtCore4.Text(p2), out IntPtr value);
-			return Ref(p1, (QString*)value);
+			Attributes[(IntPtr)attributes].TryGetValue(QtCore4.Text(qualifiedName), out IntPtr value);
+			return Ref(result, (QString*)value);
 		}
 	}
 
-	internal static void DestroyXmlAttributes(QXmlStreamAttributes* p0)
+	internal static void DestroyXmlAttributes(QXmlStreamAttributes* attributes)
 	{
 		lock (Attributes)
 		{
-			foreach (IntPtr value in Attributes[(IntPtr)p0].Values)
+			foreach (IntPtr value in Attributes[(IntPtr)attributes].Values)
 			{
 				QtCore4.ReleaseString((QString*)value);
 				msvcr90.Free((void*)value);
 			}
-			Attributes.Remove((IntPtr)p0);
+			Attributes.Remove((IntPtr)attributes);
 		}
 	}
 }

@@ -60,7 +60,7 @@ internal static unsafe class edk
 		return (Slot)GCHandle.FromIntPtr((IntPtr)handle).Target;
 	}
 
-	internal static int EE_EngineConnect(sbyte* p0)
+	internal static int EE_EngineConnect(sbyte* devId)
 	{
 		return 0;
 	}
@@ -93,17 +93,17 @@ internal static unsafe class edk
 		return EE_EmoEngineEventCreate();
 	}
 
-	internal static void EE_EmoEngineEventFree(void* p0)
+	internal static void EE_EmoEngineEventFree(void* eEvent)
 	{
-		GCHandle.FromIntPtr((IntPtr)p0).Free();
+		GCHandle.FromIntPtr((IntPtr)eEvent).Free();
 	}
 
-	internal static void EE_EmoStateFree(void* p0)
+	internal static void EE_EmoStateFree(void* eState)
 	{
-		EE_EmoEngineEventFree(p0);
+		EE_EmoEngineEventFree(eState);
 	}
 
-	internal static int EE_EngineGetNextEvent(void* p0)
+	internal static int EE_EngineGetNextEvent(void* eEvent)
 	{
 		lock (Events)
 		{
@@ -112,55 +112,55 @@ internal static unsafe class edk
 				return 0x0600;
 			}
 			Slot next = Events.Dequeue();
-			Target(p0).Type = next.Type;
-			Target(p0).State = next.State;
+			Target(eEvent).Type = next.Type;
+			Target(eEvent).State = next.State;
 			return 0;
 		}
 	}
 
-	internal static EE_Event_enum EE_EmoEngineEventGetType(void* p0)
+	internal static EE_Event_enum EE_EmoEngineEventGetType(void* eEvent)
 	{
-		return Target(p0).Type;
+		return Target(eEvent).Type;
 	}
 
-	internal static int EE_EmoEngineEventGetEmoState(void* p0, void* p1)
+	internal static int EE_EmoEngineEventGetEmoState(void* eEvent, void* eState)
 	{
-		Target(p1).State = Target(p0).State;
+		Target(eState).State = Target(eEvent).State;
 		return 0;
 	}
 
-	internal static int ES_ExpressivIsBlink(void* p0)
+	internal static int ES_ExpressivIsBlink(void* eState)
 	{
-		return Target(p0).State.Blink ? 1 : 0;
+		return Target(eState).State.Blink ? 1 : 0;
 	}
 
-	internal static int ES_ExpressivIsLeftWink(void* p0)
+	internal static int ES_ExpressivIsLeftWink(void* eState)
 	{
-		return Target(p0).State.LeftWink ? 1 : 0;
+		return Target(eState).State.LeftWink ? 1 : 0;
 	}
 
-	internal static int ES_ExpressivIsRightWink(void* p0)
+	internal static int ES_ExpressivIsRightWink(void* eState)
 	{
-		return Target(p0).State.RightWink ? 1 : 0;
+		return Target(eState).State.RightWink ? 1 : 0;
 	}
 
-	internal static EE_ExpressivAlgo_enum ES_ExpressivGetUpperFaceAction(void* p0)
+	internal static EE_ExpressivAlgo_enum ES_ExpressivGetUpperFaceAction(void* eState)
 	{
-		return Target(p0).State.UpperFaceAction;
+		return Target(eState).State.UpperFaceAction;
 	}
 
-	internal static float ES_ExpressivGetUpperFaceActionPower(void* p0)
+	internal static float ES_ExpressivGetUpperFaceActionPower(void* eState)
 	{
-		return Target(p0).State.UpperFaceActionPower;
+		return Target(eState).State.UpperFaceActionPower;
 	}
 
-	internal static EE_ExpressivAlgo_enum ES_ExpressivGetLowerFaceAction(void* p0)
+	internal static EE_ExpressivAlgo_enum ES_ExpressivGetLowerFaceAction(void* eState)
 	{
-		return Target(p0).State.LowerFaceAction;
+		return Target(eState).State.LowerFaceAction;
 	}
 
-	internal static float ES_ExpressivGetLowerFaceActionPower(void* p0)
+	internal static float ES_ExpressivGetLowerFaceActionPower(void* eState)
 	{
-		return Target(p0).State.LowerFaceActionPower;
+		return Target(eState).State.LowerFaceActionPower;
 	}
 }

@@ -17,19 +17,19 @@ internal sealed class ModuleLoadException : Exception
 
 internal static class msvcm90
 {
-	internal static void ThrowModuleLoadException(string p0, Exception p1)
+	internal static void ThrowModuleLoadException(string message, Exception innerException)
 	{
-		throw new ModuleLoadException(p0, p1);
+		throw new ModuleLoadException(message, innerException);
 	}
 
-	internal static void ThrowNestedModuleLoadException(Exception p0, Exception p1)
+	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", p0) { NestedException = p1 };
+		throw new ModuleLoadException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException) { NestedException = nestedException };
 	}
 
-	internal static void RegisterModuleUninitializer(EventHandler p0)
+	internal static void RegisterModuleUninitializer(EventHandler handler)
 	{
-		AppDomain.CurrentDomain.ProcessExit += p0;
-		AppDomain.CurrentDomain.DomainUnload += p0;
+		AppDomain.CurrentDomain.ProcessExit += handler;
+		AppDomain.CurrentDomain.DomainUnload += handler;
 	}
 }

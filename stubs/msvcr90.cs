@@ -114,9 +114,9 @@ internal static unsafe class msvcr90
 		return q;
 	}
 
-	internal static void* @new(uint p0)
+	internal static void* @new(uint size)
 	{
-		void* p = Alloc(p0);
+		void* p = Alloc(size);
 		if (p == null)
 		{
 			throw new OutOfMemoryException();
@@ -124,24 +124,24 @@ internal static unsafe class msvcr90
 		return p;
 	}
 
-	internal static void delete(void* p0)
+	internal static void delete(void* ptr)
 	{
-		Free(p0);
+		Free(ptr);
 	}
 
-	internal static double fmod(double p0, double p1)
+	internal static double fmod(double x, double y)
 	{
-		return p0 % p1;
+		return x % y;
 	}
 
-	internal static void* _encode_pointer(void* p0)
+	internal static void* _encode_pointer(void* ptr)
 	{
-		return (void*)((long)p0 ^ (long)Cookie);
+		return (void*)((long)ptr ^ (long)Cookie);
 	}
 
-	internal static void* _decode_pointer(void* p0)
+	internal static void* _decode_pointer(void* ptr)
 	{
-		return (void*)((long)p0 ^ (long)Cookie);
+		return (void*)((long)ptr ^ (long)Cookie);
 	}
 
 	internal static void* _encoded_null()
