@@ -803,10 +803,9 @@ internal partial class Module1
 	/// Placement form of new. The size is ignored and the given address is returned unchanged, so
 	/// no memory is allocated here.
 	/// </summary>
-	internal static unsafe void* @new(uint __unnamed000, void* _Where)
+	internal static unsafe void* @new(uint size, void* _Where)
 	{
-		void* result = _Where;
-		return result;
+		return _Where;
 	}
 
 	/// <summary>
@@ -822,8 +821,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringRefEquals(QStringRef* s1, QString* s2)
 	{
-		bool result = StringEquals(s2, s1);
-		return result;
+		return StringEquals(s2, s1);
 	}
 
 	/// <summary>
@@ -832,15 +830,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringRefEquals(QStringRef* s1, QLatin1String* s2)
 	{
-		bool result = StringEquals(s2, s1);
-		return result;
+		return StringEquals(s2, s1);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringRefEquals(QStringRef* s1, sbyte* s2)
 	{
-		bool result = qStringComparisonHelper(s1, s2);
-		return result;
+		return qStringComparisonHelper(s1, s2);
 	}
 
 	/// <summary>
@@ -918,8 +914,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsActive(epocManager* a)
 	{
-		bool result = *(byte*)((nint)a + 328) != 0;
-		return result;
+		return *(byte*)((nint)a + 328) != 0;
 	}
 
 	/// <summary>
@@ -1003,8 +998,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int* MaxOf(int* a, int* b)
 	{
-		int* result = ((*a >= *b) ? a : b);
-		return result;
+		return (*a >= *b) ? a : b;
 	}
 
 	/// <summary>
@@ -1012,8 +1006,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int* MinOf(int* a, int* b)
 	{
-		int* result = ((*a >= *b) ? b : a);
-		return result;
+		return (*a >= *b) ? b : a;
 	}
 
 	/// <summary>
@@ -1094,7 +1087,7 @@ internal partial class Module1
 			to = (QList<QString>.Node*)((nint)to - 4);
 			// Flag 0 runs ReleaseString on the string without deleting the slot, because the slot memory
 			// belongs to the list block.
-			DestroyString((QString*)(nint)to, 0u);
+			DestroyString((QString*)to, 0u);
 		}
 	}
 
@@ -1359,43 +1352,17 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsSafeForManagedCode()
 	{
-		int result;
 		// uint.MaxValue marks "no reason recorded", so any other value means a native entry is
 		// active.
-		if (Module1.__native_dllmain_reason != uint.MaxValue)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		if ((byte)result == 0)
+		if (Module1.__native_dllmain_reason == uint.MaxValue)
 		{
 			return true;
 		}
 		if (Module1.__native_vcclrit_reason != uint.MaxValue)
 		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		if ((byte)result != 0)
-		{
 			return true;
 		}
-		int result2;
-		if (Module1.__native_dllmain_reason != 1u && Module1.__native_dllmain_reason != 0u)
-		{
-			result2 = 1;
-		}
-		else
-		{
-			result2 = 0;
-		}
-		return (byte)result2 != 0;
+		return Module1.__native_dllmain_reason != 1u && Module1.__native_dllmain_reason != 0u;
 	}
 
 	/// <summary>
@@ -1415,16 +1382,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		int result;
-		if ((HasPerProcess() && !InitializedPerProcess) || (HasNative() && !InitializedNative && __native_startup_state == __enative_startup_state.uninitialized))
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return (byte)result != 0;
+		return (HasPerProcess() && !InitializedPerProcess) || (HasNative() && !InitializedNative && __native_startup_state == __enative_startup_state.uninitialized);
 	}
 
 	/// <summary>
@@ -1601,7 +1559,7 @@ internal partial class Module1
 			{
 				Cleanup(RegistrationContext, null);
 			}
-			ThrowModuleLoadException(GetHandleString((gcroot<string>*)RegistrationContext), (Exception)null);
+			ThrowModuleLoadException(GetHandleString((gcroot<string>*)RegistrationContext), null);
 		}
 	}
 
@@ -1681,16 +1639,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		int result;
-		if (GetLockObject() == null)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return (byte)result != 0;
+		return GetLockObject() != null;
 	}
 
 	/// <summary>
@@ -1774,9 +1723,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (InitializeLock() == flag)
+		if (InitializeLock())
 		{
 			IntPtr block = Marshal.AllocHGlobal(128);
 			__onexitbegin_m = (delegate*<void>*)_encode_pointer(block.ToPointer());
@@ -1794,8 +1742,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (InitializeLock() == flag)
+		if (InitializeLock())
 		{
 			IntPtr block = Marshal.AllocHGlobal(128);
 			Module1.__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(block.ToPointer());
